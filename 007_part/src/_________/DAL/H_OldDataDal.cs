@@ -1,0 +1,115 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Data;
+using System.Data.OleDb;
+using Maticsoft.DBUtility;
+using 洗衣收银软件普及版.Modal;
+
+namespace 洗衣收银软件普及版.DAL
+{
+    public class H_OldDataDal
+    {
+        DbHelperOleDb2 db2 = new DbHelperOleDb2();
+
+        #region 获取列表
+        /// <summary>
+        /// 获取列表
+        /// </summary>
+        /// <returns></returns>
+        public List<H_OldData> GetList(Dictionary<string, string> dic)
+        {
+            string str = "select * from H_OldData where id > 0 ";
+            List<OleDbParameter> param = new List<OleDbParameter>();
+            if (dic.Count > 0)
+            {
+                foreach (var t in dic)
+                {
+                    str += " and " + t.Key + " =@" + t.Key;
+                    param.Add(new OleDbParameter("@" + t.Key, t.Value));
+                }
+            }
+            var dt = db2.GetDataTable(str, param.ToArray());
+            List<H_OldData> list = new List<H_OldData>();
+            foreach (DataRow dr in dt.Rows)
+            {
+                list.Add(new H_OldData()
+                {
+                    ID = Convert.ToInt32(dr["id"]),
+                    OldJiQiMa = dr["OldJiQiMa"].ToString(),
+                    MingCheng = dr["MingCheng"].ToString(),
+                    QiYeDaiMa = dr["QiYeDaiMa"].ToString(),
+                    ZhuCeMa = dr["ZhuCeMa"].ToString(),
+                    Ceatetime = dr["Ceatetime"].ToString(),
+                });
+            }
+            return list;
+        }
+        #endregion
+        #region 插入
+
+
+
+        /// <summary>
+        /// 添加
+        /// </summary>
+        /// <param name="di"></param>
+        /// <returns></returns>
+        public int Insert(H_OldData di)
+        {
+            string str = "insert into H_OldData(OldJiQiMa,MingCheng,QiYeDaiMa,ZhuCeMa,Ceatetime)  values(@OldJiQiMa,@MingCheng,@QiYeDaiMa,@ZhuCeMa,@Ceatetime)";
+            OleDbParameter[] param = new OleDbParameter[] { 
+                 new OleDbParameter("@OldJiQiMa", di.OldJiQiMa.ToString()), 
+
+                 new OleDbParameter("@MingCheng", di.MingCheng.ToString()), 
+
+                 new OleDbParameter("@QiYeDaiMa", di.QiYeDaiMa.ToString()), 
+
+                 new OleDbParameter("@ZhuCeMa", di.ZhuCeMa.ToString()), 
+
+                 new OleDbParameter("@Ceatetime", di.Ceatetime.ToString()), 
+
+             };
+            return db2.ExecuteSql(str, param);
+        }
+        #endregion
+        #region 修改信息
+        /// <summary>
+        /// 修改信息
+        /// </summary>
+        /// <returns></returns>
+        public int Update(H_OldData di)
+        {
+            string str = "update H_OldData set OldJiQiMa=@OldJiQiMa,MingCheng=@MingCheng,QiYeDaiMa=@QiYeDaiMa,ZhuCeMa=@ZhuCeMa,Ceatetime=@Ceatetime  where ID=@ID";
+            OleDbParameter[] param = new OleDbParameter[] { 
+                 new OleDbParameter("@OldJiQiMa", di.OldJiQiMa.ToString()), 
+
+                 new OleDbParameter("@MingCheng", di.MingCheng.ToString()), 
+
+                 new OleDbParameter("@QiYeDaiMa", di.QiYeDaiMa.ToString()), 
+
+                 new OleDbParameter("@ZhuCeMa", di.ZhuCeMa.ToString()), 
+
+                 new OleDbParameter("@Ceatetime", di.Ceatetime.ToString()), 
+
+                 new OleDbParameter("@ID", di.ID), 
+
+             };
+            return db2.ExecuteSql2(str, param);
+        }
+        #endregion
+
+        #region 删除信息
+
+        /// <summary>删除</summary>
+        /// <returns></returns>
+        public int Delete(int id)
+        {
+
+            string str = "delete H_OldData   where ID=@ID";
+            OleDbParameter param = new OleDbParameter("@ID", id);
+            return db2.ExecuteSql2(str, param);
+        }
+        #endregion
+    }
+}
