@@ -5,10 +5,7 @@ using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using System.Management;
 using System.Drawing.Printing;
-using Z.sql;
-using p_printbarcode;
 using System.Threading;
-using lib;
 
 namespace 洗衣收银软件普及版
 {
