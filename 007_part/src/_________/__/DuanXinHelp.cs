@@ -10,6 +10,8 @@ namespace 洗衣收银软件普及版.短信
 {
     public class DuanXinHelp
     {
+        // 网关地址：appSettings 的 DuanXinWangGuan，缺省为本机
+        static readonly string WangGuan = System.Configuration.ConfigurationManager.AppSettings["DuanXinWangGuan"] ?? "http://127.0.0.1:8731/hy/";
         public  bool DuanXinFaSong(string shoujihao, string content, string uid, string usename, string upwd)
 
         {
@@ -28,7 +30,7 @@ namespace 洗衣收银软件普及版.短信
 
             pwd = MD5Encrypt(pwd);
             string URL =
-            "http://sms.10690221.com:9011/hy/?uid=" + uid + "&auth="
+            WangGuan + "?uid=" + uid + "&auth="
             + pwd + "&mobile=" + UserPhones + "&msg={0}&expid=0";
             System.Text.Encoding enc = System.Text.Encoding.GetEncoding("GBK");
             content = System.Web.HttpUtility.UrlEncode(content, enc);
@@ -63,7 +65,7 @@ namespace 洗衣收银软件普及版.短信
 
             pwd = MD5Encrypt(pwd);
             string URL =
-            "http://sms.10690221.com:9011/hy/?uid=" + uid + "&auth="
+            WangGuan + "?uid=" + uid + "&auth="
             + pwd + "&mobile=" + UserPhones + "&msg={0}&expid=0";
             System.Text.Encoding enc = System.Text.Encoding.GetEncoding("GBK");
             content = System.Web.HttpUtility.UrlEncode(content, enc);
@@ -90,7 +92,7 @@ namespace 洗衣收银软件普及版.短信
             string username = zhanghao;
             pwd = username + pwd;
             pwd = MD5Encrypt(pwd);
-            string URL ="http://sms.10690221.com:9011/hy/m?uid=" + uid + "&auth=" + pwd;
+            string URL =WangGuan + "m?uid=" + uid + "&auth=" + pwd;
             string htmlstring = GetHtmlFromUrl(URL);
             int int_htmlstring = 0;
             int.TryParse(htmlstring, out int_htmlstring);

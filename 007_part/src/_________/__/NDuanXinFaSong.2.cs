@@ -8,12 +8,9 @@ using System.Threading;
 using System.Windows.Forms;
 using 洗衣收银软件普及版.衣物管理;
 using WFALaiDianXianShi;
-using WFADuanXinMoKuai.Mdl;
-using DuanXin.Model;
-using DuanXin.DAL;
-using WFADuanXinMoKuai.DAL;
 using WFADuanXinMoKuai;
 using WFADuanXinMoKuai.Func;
+using 洗衣收银软件普及版.UTIL;
 namespace 洗衣收银软件普及版.短信
 {
     public partial class NDuanXinFaSong : Form
@@ -891,7 +888,7 @@ namespace 洗衣收银软件普及版.短信
             ds = dataSaveSendlist.GetList("[CreateTime] between #" + GetStarttime + "# and #" + GetEndtime + "# and AccepterPhone like '" + GetTel.Replace("'", "''") + "%'  order by [CreateTime] desc");
             // For this connection mode the query above is replaced by one for today only, whatever
             // dates were picked.
-            if (GetLinkWays == "联网方式(SX)")
+            if (GongGongData.Remark == "联网方式(SX)")
             {
                 ds = dataSaveSendlist.GetList("[CreateTime] between #" + DateTime.Now.ToString("yyyy-MM-dd") + "# and #" + DateTime.Now.ToString("yyyy-MM-dd") + " 23:59:59#   order by [CreateTime] desc");
             }

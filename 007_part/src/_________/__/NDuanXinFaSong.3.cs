@@ -25,13 +25,9 @@ using WFADuanXinMoKuai;
 using System.Media;
 using System.Net.NetworkInformation;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Controls;
-using 洗衣收银软件普及版.WebReference;
 using System.Management;
 using NPOI.SS.Formula.Functions;
 using 洗衣收银软件普及版.Push;
-using 洗衣收银软件普及版.BackUp;
-using 洗衣收银软件普及版.GuiZe;
 namespace 洗衣收银软件普及版.短信
 {
     public partial class NDuanXinFaSong : Form
@@ -121,7 +117,7 @@ namespace 洗衣收银软件普及版.短信
 
         private void button4_Click(object sender, EventArgs e)
         {
-            GongGongData.GetJianPan();
+            洗衣收银软件普及版.GongGongData.GetJianPan();
             folseControl.Focus();
         }
 
@@ -244,7 +240,7 @@ namespace 洗衣收银软件普及版.短信
                 string Machineinfo = txtCode.Text;
                 Machineinfo = Machineinfo.Replace("*", "-");
                 string e = "YOUR_REGISTRATION_CODE";
-                string macheCode = GongGongData.DecryptStr(e, "YOUR_DECRYPT_KEY");
+                string macheCode = 洗衣收银软件普及版.GongGongData.DecryptStr(e, "YOUR_DECRYPT_KEY");
                 string Md5Key = txtCode.Text.Replace("*", "-") + dianming;
                 byte[] result = Encoding.Default.GetBytes(Md5Key);
                 var md5 = new MD5CryptoServiceProvider();
@@ -307,8 +303,8 @@ namespace 洗衣收银软件普及版.短信
                     tsystem = mdllist[0];
                 }
 
-                tsystem.untilserver = GongGongData.EncryptDES(GSD, "YOUR_DES_KEY");
-                tsystem.servernum = GongGongData.EncryptDES(GSD, "YOUR_DES_KEY_2");
+                tsystem.untilserver = 洗衣收银软件普及版.GongGongData.EncryptDES(GSD, "YOUR_DES_KEY");
+                tsystem.servernum = 洗衣收银软件普及版.GongGongData.EncryptDES(GSD, "YOUR_DES_KEY_2");
                 tsystem.beiyong = dianming;
                 tsystem.beiyong2 = bendiandaima;
                 tsystem.DaoQiRiQi = sss;

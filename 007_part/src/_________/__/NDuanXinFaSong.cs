@@ -5,15 +5,12 @@ using System.Windows.Forms;
 using 洗衣收银软件普及版.UTIL;
 using System.IO.Ports;
 using System.Threading;
-using DuanXin.Model;
 using 洗衣收银软件普及版.Modal;
 using 洗衣收银软件普及版.衣物管理;
 using System.Collections.Generic;
 using DevExpress.XtraEditors;
 using Valnoria;
-using DevExpress.XtraSplashScreen;
 using System.Management;
-using ThoughtWorks.QRCode.Codec;
 using 洗衣收银软件普及版.Bll;
 using System.Linq;
 
@@ -512,10 +509,10 @@ namespace 洗衣收银软件普及版.短信
 
             try
             {
-                string cpuid = GongGongData.GetHDid();
+                string cpuid = 洗衣收银软件普及版.GongGongData.GetHDid();
                 if (string.IsNullOrEmpty(cpuid))
                 {
-                    cpuid = GongGongData.GetCpuID();
+                    cpuid = 洗衣收银软件普及版.GongGongData.GetCpuID();
                 }
                 if (string.IsNullOrEmpty(cpuid))
                 {
@@ -575,7 +572,7 @@ namespace 洗衣收银软件普及版.短信
                             textBox1.Text = t_Syste2.HDid;
                         }
 
-                        String rgBase64Str = GongGongData.DecryptDES(t_Syste2.untilserver, "CHANGEME");
+                        String rgBase64Str = 洗衣收银软件普及版.GongGongData.DecryptDES(t_Syste2.untilserver, "CHANGEME");
                         if (rgBase64Str != "")
                         {
                             DateTime dt = Convert.ToDateTime(rgBase64Str);
