@@ -18,7 +18,7 @@ namespace 洗衣收银软件普及版.DuanXin.DAL
                 new OleDbParameter("@DuanxinGD", (object)model.DuanxinGD ?? DBNull.Value),
                 new OleDbParameter("@DuanxinUserAddNR", (object)model.DuanxinUserAddNR ?? DBNull.Value)
             };
-            return DbHelperOleDb.ExecuteSql(sql, p) > 0;
+            return new DbHelperOleDb2().ExecuteSql(sql, p) > 0;
         }
 
         /// <summary>
@@ -31,7 +31,7 @@ namespace 洗衣收银软件普及版.DuanXin.DAL
                 new OleDbParameter("@DuanxinUserAddNR", (object)model.DuanxinUserAddNR ?? DBNull.Value),
                 new OleDbParameter("@BeiZhu", (object)model.BeiZhu ?? DBNull.Value)
             };
-            return DbHelperOleDb.ExecuteSql(sql, p) > 0;
+            return new DbHelperOleDb2().ExecuteSql(sql, p) > 0;
         }
 
         public DataSet GetList(string strWhere)

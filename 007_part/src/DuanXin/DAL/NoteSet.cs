@@ -13,7 +13,7 @@ namespace 洗衣收银软件普及版.DuanXin.DAL
         public bool Add(洗衣收银软件普及版.DuanXin.Model.NoteSet model)
         {
             string sql = "insert into NoteSet(NoteServ,NotePort,NoteUser,NotePwd,Remark,IsOnline) values (@NoteServ,@NotePort,@NoteUser,@NotePwd,@Remark,@IsOnline)";
-            return DbHelperOleDb.ExecuteSql(sql, CanShu(model)) > 0;
+            return new DbHelperOleDb2().ExecuteSql(sql, CanShu(model)) > 0;
         }
 
         public bool Update(洗衣收银软件普及版.DuanXin.Model.NoteSet model)
@@ -22,7 +22,7 @@ namespace 洗衣收银软件普及版.DuanXin.DAL
             OleDbParameter[] p = CanShu(model);
             Array.Resize(ref p, p.Length + 1);
             p[p.Length - 1] = new OleDbParameter("@ID", model.ID);
-            return DbHelperOleDb.ExecuteSql(sql, p) > 0;
+            return new DbHelperOleDb2().ExecuteSql(sql, p) > 0;
         }
 
         public DataSet GetList(string strWhere)

@@ -18,12 +18,12 @@ namespace 洗衣收银软件普及版.DuanXin.DAL
                 new OleDbParameter("@AccepterPhone", (object)model.AccepterPhone ?? DBNull.Value),
                 new OleDbParameter("@Accepter", (object)model.Accepter ?? DBNull.Value),
                 new OleDbParameter("@Creater", (object)model.Creater ?? DBNull.Value),
-                new OleDbParameter("@CreateTime", OleDbType.Date) { Value = model.CreateTime },
+                new OleDbParameter("@CreateTime", model.CreateTime),
                 new OleDbParameter("@SendState", (object)model.SendState ?? DBNull.Value),
                 new OleDbParameter("@FaSongWay", (object)model.FaSongWay ?? DBNull.Value),
                 new OleDbParameter("@FaSongLeiXing", (object)model.FaSongLeiXing ?? DBNull.Value)
             };
-            return DbHelperOleDb.ExecuteSql(sql, p) > 0;
+            return new DbHelperOleDb2().ExecuteSql(sql, p) > 0;
         }
 
         /// <summary>
@@ -37,11 +37,11 @@ namespace 洗衣收银软件普及版.DuanXin.DAL
                 new OleDbParameter("@AccepterPhone", (object)model.AccepterPhone ?? DBNull.Value),
                 new OleDbParameter("@Accepter", (object)model.Accepter ?? DBNull.Value),
                 new OleDbParameter("@Creater", (object)model.Creater ?? DBNull.Value),
-                new OleDbParameter("@CreateTime", OleDbType.Date) { Value = model.CreateTime },
+                new OleDbParameter("@CreateTime", model.CreateTime),
                 new OleDbParameter("@SendState", (object)model.SendState ?? DBNull.Value),
                 new OleDbParameter("@ID", model.ID)
             };
-            return DbHelperOleDb.ExecuteSql(sql, p) > 0;
+            return new DbHelperOleDb2().ExecuteSql(sql, p) > 0;
         }
 
         public DataSet GetList(string strWhere)

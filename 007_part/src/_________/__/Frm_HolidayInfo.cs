@@ -27,11 +27,11 @@ namespace 洗衣收银软件普及版.短信
             InitializeComponent();
             txtName.Text = holidayName;
             ComLib.select = "";
-            DataSet ds = DbHelperOleDb.Query("select * from HolidayInfo where HolidayName=@HolidayName", new OleDbParameter("@HolidayName", holidayName));
-            if (ds != null && ds.Tables[0].Rows.Count > 0)
+            DataTable dt = new DbHelperOleDb2().GetDataTable("select * from HolidayInfo where HolidayName=@HolidayName", new OleDbParameter("@HolidayName", holidayName));
+            if (dt != null && dt.Rows.Count > 0)
             {
-                id = Convert.ToInt32(ds.Tables[0].Rows[0]["ID"]);
-                rtxtNote.Text = ds.Tables[0].Rows[0]["HolidayNote"].ToString();
+                id = Convert.ToInt32(dt.Rows[0]["ID"]);
+                rtxtNote.Text = dt.Rows[0]["HolidayNote"].ToString();
                 ComLib.select = rtxtNote.Text;
             }
         }

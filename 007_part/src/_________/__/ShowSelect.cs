@@ -1,4 +1,4 @@
-namespace 洗衣收银软件普及版.UTIL
+namespace 洗衣收银软件普及版.Modal
 {
     /// <summary>
     /// 下拉框的一项：编号和显示的文字
