@@ -124,6 +124,7 @@ namespace 洗衣收银软件普及版.短信
                 //System.io.StreamReader is manager byte as text
                 StreamReader sr = new StreamReader(strm, Encoding.Default);
                 htmlstring = sr.ReadToEnd();
+                wr.Close();
             }
             catch (Exception)
             {
