@@ -46,6 +46,7 @@ namespace WFAxiyipujibanshouchiji
         /// </summary>
         private void btnxiyi_Click(object sender, EventArgs e)
         {
+            洗衣收银软件普及版.Frm_Main.dianming = Properties.Settings.Default.dianming; // the shop name that intake stores and prints
             Y_gukexiyi frm = new Y_gukexiyi();
             frm.ShowDialog();
         }

@@ -1,6 +1,4 @@
 using FastReport;
-using FastReport.Design;
-using FastReport.Export.Pdf;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;

@@ -1,0 +1,102 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Windows.Forms;
+
+namespace WFAxiyipujibanshouchiji
+{
+    /// <summary>
+    /// 数据导入: reads a file written by 数据导出 (Maticsoft.BLL.t_shouyi_kaidan.Daochu) and adds
+    /// its intake records; the customers come along by name and phone. A record whose barcode
+    /// (tiaomahao) is already here is not added again.
+    /// Written for the build: the form that FrmDaohang's 导入 button opens was missing.
+    /// </summary>
+    public partial class Frmdataru : Form
+    {
+        private Maticsoft.BLL.t_shouyi_kaidan bll = new Maticsoft.BLL.t_shouyi_kaidan();
+        private DataSet ds = null;
+
+        public Frmdataru()
+        {
+            InitializeComponent();
+        }
+
+        private void btnxuanze_Click(object sender, EventArgs e)
+        {
+            OpenFileDialog ofd = new OpenFileDialog();
+            ofd.Filter = "导出文件(*.xml)|*.xml";
+            if (ofd.ShowDialog() != DialogResult.OK)
+                return;
+            try
+            {
+                DataSet du = new DataSet();
+                du.ReadXml(ofd.FileName, XmlReadMode.ReadSchema);
+                if (!du.Tables.Contains("t_shouyi_kaidan"))
+                {
+                    MessageBox.Show("不是导出的数据文件！");
+                    return;
+                }
+                ds = du;
+                txtwenjian.Text = ofd.FileName;
+                dgvdaoru.DataSource = ds.Tables["t_shouyi_kaidan"];
+                lblshu.Text = "共 " + ds.Tables["t_shouyi_kaidan"].Rows.Count + " 条";
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("读取文件失败：" + ex.Message);
+            }
+        }
+
+        private void btndaoru_Click(object sender, EventArgs e)
+        {
+            if (ds == null)
+            {
+                MessageBox.Show("请选择要导入的文件！");
+                return;
+            }
+            try
+            {
+                // 顾客: 导出文件中的 huiyuan_id → 本机的 huiyuan_id
+                Maticsoft.DAL.t_shouyi_kaidan dal = new Maticsoft.DAL.t_shouyi_kaidan();
+                Dictionary<string, int> huiyuan = new Dictionary<string, int>();
+                if (ds.Tables.Contains("t_huiyuan_faka"))
+                {
+                    foreach (DataRow row in ds.Tables["t_huiyuan_faka"].Rows)
+                        huiyuan[row["huiyuan_id"].ToString()] = dal.GetHuiyuanId(row["huiyuan_xingming"].ToString(), row["huiyuan_shouji"].ToString());
+                }
+
+                List<string> tiaomahao = new List<string>();
+                foreach (DataRow row in bll.GetList("").Tables[0].Rows)
+                    tiaomahao.Add(row["tiaomahao"].ToString());
+
+                int daoru = 0, yiyou = 0;
+                foreach (Maticsoft.Model.t_shouyi_kaidan model in bll.DataTableToList(ds.Tables["t_shouyi_kaidan"]))
+                {
+                    if (!string.IsNullOrEmpty(model.tiaomahao) && tiaomahao.Contains(model.tiaomahao))
+                    {
+                        yiyou++;
+                        continue;
+                    }
+                    int huiyuanid;
+                    if (model.huiyuan_id.HasValue && huiyuan.TryGetValue(model.huiyuan_id.Value.ToString(), out huiyuanid))
+                        model.huiyuan_id = huiyuanid;
+                    if (bll.Add(model) != "")
+                    {
+                        daoru++;
+                        tiaomahao.Add(model.tiaomahao);
+                    }
+                }
+                MessageBox.Show("导入成功 " + daoru + " 条" + (yiyou > 0 ? "，已有的 " + yiyou + " 条未导入" : "") + "！");
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("导入失败：" + ex.Message);
+            }
+        }
+
+        private void btnexit_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+    }
+}
