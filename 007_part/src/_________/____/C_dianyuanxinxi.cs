@@ -3,7 +3,6 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using WFA拍照;
 
 namespace 洗衣收银软件普及版.初始设置
 {
@@ -185,7 +184,7 @@ namespace 洗衣收银软件普及版.初始设置
         }
         private void LoadData()
         {
-            DataSet ds = local_class.p_dataset("select  * from t_yuangongxinxi '", "t_yuangongxinxi");
+            DataSet ds = local_class.p_dataset("select  * from t_yuangongxinxi ", "t_yuangongxinxi");
             ds = RemaveBianHao001(ds);
             local_class.Load_dataGrid(ds, dgv_yuangong);
             this.tb_bianhao.Focus();

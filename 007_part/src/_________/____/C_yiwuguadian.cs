@@ -5,7 +5,6 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using 洗衣收银软件普及版.有用类;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 

@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using System.Data.OleDb;
-using GetSoft;
-using SuperPad;
 using System.Management;
 using Valnoria;
 

@@ -509,7 +509,7 @@ namespace 洗衣收银软件普及版.顾客管理
             sqllist.Add(Vipbill_sql);
             sqllist.Add(banka_sql);
             sqllist.Add(huiyuan_sql);
-            洗衣收银软件普及版.Maticsoft.DBUtility.DbHelperOleDb2 dbhelp = new 洗衣收银软件普及版.Maticsoft.DBUtility.DbHelperOleDb2();
+            Maticsoft.DBUtility.DbHelperOleDb2 dbhelp = new Maticsoft.DBUtility.DbHelperOleDb2();
             // All six statements go through one ExecuteSqlTran call, so the related tables are
             // updated as a batch.
             dbhelp.ExecuteSqlTran(sqllist);

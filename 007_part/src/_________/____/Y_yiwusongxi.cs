@@ -381,7 +381,7 @@ namespace 洗衣收银软件普及版.衣物管理
 
                 if (!Comment.DayinSet.Contains("针打"))
                 {
-                    pc.FastPrint(printmodels, "SongXi.frx", "SongXi76.frx", PrintName: 1, FenFa: false);
+                    pc.FastPrint(printmodels, "SongXi.frx", "SongXi76.frx", fenshu: 1, isXianJin: false);
                 }
                 else
                 {
