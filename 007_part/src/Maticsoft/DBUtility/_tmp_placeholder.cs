@@ -15,7 +15,7 @@ namespace Maticsoft.DBUtility
     {
         public int ExecuteSql(string s, params OleDbParameter[] p) { return 0; }
         public int ExecuteSql2(string s, params OleDbParameter[] p) { return 0; }
-        public static int ExecuteSqlTran(ArrayList l) { return 0; }
+        public int ExecuteSqlTran(ArrayList l) { return 0; }
         public DataTable GetDataTable(string s, params OleDbParameter[] p) { return null; }
         public object GetSingle(string s, params OleDbParameter[] p) { return null; }
     }
