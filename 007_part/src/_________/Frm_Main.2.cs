@@ -312,13 +312,6 @@ namespace 洗衣收银软件普及版
             }
         }
 
-        private static string SqlText(string value)
-        {
-            // Doubles single quotes so values can sit inside the quoted SQL literals built below.
-            // Null passes through as null.
-            return value == null ? null : value.Replace("'", "''");
-        }
-
         private void ChongZhiHuiYuan_Way(Maticsoft.Model.t_huiyuan_faka t_Huiyuan_, 洗衣收银软件普及版.Modal.t_Huiyuan_Fanhuan t_Huiyuan_f)
         {
             System.Text.StringBuilder billInfoPrint = new System.Text.StringBuilder();

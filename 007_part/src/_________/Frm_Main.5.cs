@@ -588,14 +588,5 @@ namespace 洗衣收银软件普及版
         {
 
         }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
     }
 }
