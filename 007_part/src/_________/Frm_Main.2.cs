@@ -8,13 +8,8 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using 洗衣收银软件普及版.BLL;
-using 洗衣收银软件普及版.BLL.Xiyi;
 using 洗衣收银软件普及版.Model;
 using 洗衣收银软件普及版.Modal;
-using 洗衣收银软件普及版.Publics;
-using 洗衣收银软件普及版.WangzhanServer;
-using 洗衣收银软件普及版.Watcher;
-using 洗衣收银软件普及版.WlbxiyiServer;
 
 namespace 洗衣收银软件普及版
 {
@@ -374,7 +369,7 @@ namespace 洗衣收银软件普及版
                     MessageBox.Show("网络版店码不能为空！");
                     return;
                 }
-                洗衣收银软件普及版.WlbxiyiServer.Vip vip = wlbhelper.OnlySelvipbykahao(t_Huiyuan_f.huiyuan_kahao);
+                Wangluoset.Webvip.Vip vip = wlbhelper.OnlySelvipbykahao(t_Huiyuan_f.huiyuan_kahao);
                 t_huiyuan_faka_m.ka_yue = (decimal)caozno;
                 t_huiyuan_faka_m.chongzhi_shijian = System.DateTime.Now;
                 t_huiyuan_faka_m.chongzhiyuan = Frm_Main.yuangong_name;

@@ -10,22 +10,16 @@ using WFA拍照;
 using WFADuanXinMoKuai;
 using System.Configuration;
 using System.IO;
-using 洗衣收银软件普及版.WSLib;
 using Valnoria;
 using WindowsApplication1;
 using WFA加密狗加密;
-using 洗衣收银软件普及版.WWWHelper;
-using 洗衣收银软件普及版.ChuangYanSDK;
 using LitJson;
 using WFA评分管理器;
-using 洗衣收银软件普及版.Version;
 using System.Web;
 using System.Net.NetworkInformation;
 using System.Security.Cryptography;
-using 洗衣收银软件普及版.WSAPi;
 using 洗衣收银软件普及版.短信;
 using System.IO.Ports;
-using 洗衣收银软件普及版.WxPayAPI;
 using System.Management;
 
 namespace 洗衣收银软件普及版
@@ -330,14 +324,14 @@ namespace 洗衣收银软件普及版
             if (list == null || !(list.Count > 0)) return;
             // The expiry date is stored encrypted. Adding 23:59:59 keeps the expiry day itself
             // usable, so a date of the 10th stays valid until the end of the 10th.
-            string dt1 = WsEncryptHelper.DecryptStr(list[0].Daoqitime.ToString(), "ENCRYPT_KEY");
+            string dt1 = GongGongData.DecryptStr(list[0].Daoqitime.ToString(), "ENCRYPT_KEY");
             DateTime dt = DateTime.Parse(dt1 + " 23:59:59");
             while (Comment.iszhuceban)
             {
                 // The table is re-read on each round, so the comparison below uses the last time
                 // actually saved.
                 List<Maticsoft.Model.t_regite> list1 = bm.GetModelList("");
-                string dtcurrent = WsEncryptHelper.DecryptStr(list1[0].CurrentTime, "ENCRYPT_KEY");
+                string dtcurrent = GongGongData.DecryptStr(list1[0].CurrentTime, "ENCRYPT_KEY");
                 DateTime curdt = DateTime.Parse(dtcurrent);
                 // A saved time later than the present means the system clock was moved back since
                 // the last check.
@@ -351,7 +345,7 @@ namespace 洗衣收银软件普及版
                 }
                 // The current time is saved encrypted so the next round can detect a backward
                 // clock change.
-                list[0].CurrentTime = WsEncryptHelper.EncryptStr(DateTime.Now.ToString(), "ENCRYPT_KEY");
+                list[0].CurrentTime = GongGongData.EncryptStr(DateTime.Now.ToString(), "ENCRYPT_KEY");
                 try
                 {
                     // A failed save is ignored. The next round then compares against the older

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using System.IO;
 using System.Net.NetworkInformation;
 using Commentlib;
-using 洗衣收银软件普及版.通用类;
 using 洗衣收银软件普及版.手持机;
 using DevExpress.XtraEditors;
 using System.Runtime.InteropServices;
@@ -20,7 +19,6 @@ using System.Data;
 using Maticsoft.DBUtility;
 using 洗衣收银软件普及版.DAL;
 using System.Linq;
-using 洗衣收银软件普及版.AllControl_UI;
 
 namespace 洗衣收银软件普及版
 {

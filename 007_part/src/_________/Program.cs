@@ -4,7 +4,6 @@ using System.Threading;
 using Maticsoft.DBUtility;
 using Maticsoft.BLL;
 using Maticsoft.Model;
-using 洗衣收银软件普及版.WlbxiyiServer;
 using 洗衣收银软件普及版;
 using 洗衣收银软件普及版.店内管理;
 using System.IO;

@@ -5,7 +5,8 @@ using Maticsoft.Model;
 using Maticsoft.DBUtility;
 using System.Data;
 using System.Windows.Forms;
-using 洗衣收银软件普及版.WlbxiyiServer;
+using Wangluoset.Webvip;
+using WlbxiyiServer = Wangluoset.Webvip;
 using 洗衣收银软件普及版;
 namespace 洗衣收银软件普及版
 {

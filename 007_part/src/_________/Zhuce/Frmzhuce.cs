@@ -92,7 +92,7 @@ namespace 洗衣收银软件普及版.Zhuce
                 string decoderStr=string.Empty;
                 try
                 {
-                    decoderStr = WSLib.WsEncryptHelper.DecryptStr(jihuoma, "albero");
+                    decoderStr = GongGongData.DecryptStr(jihuoma, "albero");
                 }
                 catch { MessageBox.Show("激活码有误！"); return; }
                 string jiegu = string.Empty;
@@ -132,7 +132,7 @@ namespace 洗衣收银软件普及版.Zhuce
                     if (regiteL != null && regiteL.Count > 0)
                     {
                         //更新注册信息
-                        regiteL[0].Daoqitime = WSLib.WsEncryptHelper.EncryptStr(dateS, "albero"); 
+                        regiteL[0].Daoqitime = GongGongData.EncryptStr(dateS, "albero"); 
                         regiteL[0].Jihuoma = jihuoma;
                         regiteL[0].Zhucetime = DateTime.Now.ToString();
                         regiteL[0].Remark = cardType;
@@ -189,8 +189,8 @@ namespace 洗衣收银软件普及版.Zhuce
                         bool res1 = this.regiteBll.Add(new Maticsoft.Model.t_regite()
                         {
                             Createtime = DateTime.Now.ToString(),
-                            Daoqitime = WSLib.WsEncryptHelper.EncryptStr(dateS, "albero"),
-                            CurrentTime = WSLib.WsEncryptHelper.EncryptStr(DateTime.Now.ToString(), "albero"),
+                            Daoqitime = GongGongData.EncryptStr(dateS, "albero"),
+                            CurrentTime = GongGongData.EncryptStr(DateTime.Now.ToString(), "albero"),
                             Jihuoma = jihuoma,
                             Remark = cardType,
                             Zhucetime = DateTime.Now.ToString()

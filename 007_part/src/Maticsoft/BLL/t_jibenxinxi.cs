@@ -1,0 +1,25 @@
+// Written for the build: the project's business class for this table is missing; it holds the
+// members the program calls and hands on to the data layer.
+using System.Collections.Generic;
+using Maticsoft.DAL;
+
+namespace Maticsoft.BLL
+{
+    public partial class t_jibenxinxi
+    {
+        public List<Maticsoft.Model.t_jibenxinxi> GetModelList(string strWhere)
+        {
+            return ModelTable.GetModelList<Maticsoft.Model.t_jibenxinxi>("t_jibenxinxi", strWhere);
+        }
+
+        public bool Add(Maticsoft.Model.t_jibenxinxi model)
+        {
+            return ModelTable.Add("t_jibenxinxi", model, "id") > 0;
+        }
+
+        public bool Update(Maticsoft.Model.t_jibenxinxi model)
+        {
+            return ModelTable.Update("t_jibenxinxi", model, "id");
+        }
+    }
+}

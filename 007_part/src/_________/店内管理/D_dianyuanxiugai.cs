@@ -1,0 +1,15 @@
+// A form the first commit does not hold: the main window only opens it, so it is the plainest
+// form of its name, titled by the menu or button that opens it.
+using System.Windows.Forms;
+
+namespace 洗衣收银软件普及版.店内管理
+{
+    public class D_dianyuanxiugai : Form
+    {
+        public D_dianyuanxiugai()
+        {
+            this.Name = "D_dianyuanxiugai";
+            this.Text = "店员修改";
+        }
+    }
+}
