@@ -81,7 +81,7 @@ namespace 洗衣收银软件普及版
 
         private string Du_YingPanID()
         {
-            string strID = Hardware.AtapiDevice.GetHddInfo(0).SerialNumber;
+            string strID = GetHardId.AtapiDevice.GetHddInfo(0).SerialNumber;
             return strID;
         }
 

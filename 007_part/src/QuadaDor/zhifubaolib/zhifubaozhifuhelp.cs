@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Text;
 
 using Aop.Api;
-using Aop.Api.Domain;
 using Aop.Api.Request;
 using Aop.Api.Response;
 using System.Threading;
