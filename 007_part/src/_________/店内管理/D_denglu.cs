@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.OleDb;
 using System.Windows.Forms;
@@ -44,6 +45,10 @@ namespace 洗衣收银软件普及版.店内管理
 
             if (Frm_Main.CommonMain == null || Frm_Main.CommonMain.IsDisposed)
             {
+                // 软件版本：注册后为“注册版”（注册窗口写入），注册版运行时检查到期
+                List<Maticsoft.Model.softbanben> banben = new Maticsoft.BLL.softbanben().GetModelList("");
+                Comment.StrSoftName = banben.Count > 0 ? banben[0].softname : "";
+                Comment.iszhuceban = Comment.StrSoftName == "注册版";
                 Frm_Main.CommonMain = new Frm_Main();
                 Frm_Main.CommonMain.Show();
                 return;
