@@ -139,6 +139,11 @@ namespace WFAxiyipujibanshouchiji
             get { return _ZongjianShu; }
             set { _ZongjianShu = value; }
         }
+        /// <summary>
+        /// 价格 and 票单号, which the main program's barcode tag also prints.
+        /// </summary>
+        public string Jiage { get; set; }
+        public string pdh { get; set; }
         
     }
 }

@@ -3,7 +3,7 @@ namespace WFAxiyipujibanshouchiji
     using System;
     using System.Data;
     using System.Windows.Forms;
-    using WFAxiyipujibanshouchiji.Properties;
+    using 洗衣收银软件普及版.Properties;
     using System.Collections.Generic;
     using System.Drawing;
 

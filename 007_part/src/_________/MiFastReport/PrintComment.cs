@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using 洗衣收银软件普及版;
 using FastReport;
+using WFAxiyipujibanshouchiji;
 using System.Data;
 using System.IO;
 using System.Data.SqlClient;

@@ -8,8 +8,6 @@ using 洗衣收银软件普及版.BLL;
 using 洗衣收银软件普及版.衣物管理;
 using Valnoria;
 using 洗衣收银软件普及版.Properties;
-using DevExpress.Utils;
-using DevExpress.XtraEditors;
 using Commentlib;
 using USBPRINTDLL;
 

@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
-using DevExpress.Utils;
 using System.Data.SqlClient;
-using 洗衣收银软件普及版.公共类;
 
 namespace 洗衣收银软件普及版.衣物管理
 {

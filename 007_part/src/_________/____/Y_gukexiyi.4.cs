@@ -4,10 +4,8 @@ using System.Linq;
 using System.Windows.Forms;
 using Commentlib;
 using FastReport;
-using FastReport.Data;
-using FastReport.Export.Pdf;
 using 洗衣收银软件普及版;
-using 洗衣收银软件普及版.WlbxiyiServer;
+using Wangluoset.Webvip;
 
 namespace 洗衣收银软件普及版.衣物管理
 {

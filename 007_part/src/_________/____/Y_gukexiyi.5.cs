@@ -11,13 +11,10 @@ using Maticsoft.DBUtility;
 using ICSharpCode.SharpZipLib.Zip;
 using 洗衣收银软件普及版.MiFastReport;
 using 洗衣收银软件普及版.DAL;
-using 洗衣收银软件普及版.Calculate.CalculateHelper;
-using 洗衣收银软件普及版.衣物管理.衣物分区.分区;
 using Valnoria;
-using 洗衣收银软件普及版.WlbxiyiServer;
+using Wangluoset.Webvip;
 using System.Security.Cryptography;
 using System.Globalization;
-using 洗衣收银软件普及版.衣物管理.处置中心;
 namespace 洗衣收银软件普及版.衣物管理
 {
     public partial class Y_gukexiyi : Form
@@ -221,7 +218,7 @@ namespace 洗衣收银软件普及版.衣物管理
                         System.Windows.Forms.MessageBox.Show("网络版店码不能为空！");
                         return;
                     }
-                    洗衣收银软件普及版.WlbxiyiServer.Vip vipmodel1 = wlbhelper.Selvipbykahao(DcCardfei.vipCard);
+                    Wangluoset.Webvip.Vip vipmodel1 = wlbhelper.Selvipbykahao(DcCardfei.vipCard);
                     if (vipmodel1 == null)
                     {
                         System.Windows.Forms.MessageBox.Show("该会员不存在！");

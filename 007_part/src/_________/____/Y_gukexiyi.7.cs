@@ -6,27 +6,14 @@ using System.IO.Ports;
 
 using 洗衣收银软件普及版.顾客管理;
 using System.Drawing;
-using Comment;
-using 洗衣收银软件普及版.set;
 using System.Data;
-using WFA拍照;
 using System.Linq;
-using DAL;
 
-using Model;
-using 洗衣收银软件普及版.洗衣单据;
 using 洗衣收银软件普及版.Model;
 using 洗衣收银软件普及版.Bll;
-using DevExpress.XtraBars;
-using 洗衣收银软件普及版.Find;
 using 洗衣收银软件普及版.短信;
 
-using 洗衣收银软件普及版.SmsBLL;
 using 洗衣收银软件普及版.AddTip;
-using 洗衣收银软件普及版.Loginfo;
-using DevExpress.XtraEditors.Repository;
-using 衣物管理;
-using 洗衣收银软件普及版.GuanLi.DishSet;
 
 namespace 洗衣收银软件普及版.衣物管理
 {
@@ -265,7 +252,7 @@ namespace 洗衣收银软件普及版.衣物管理
                     {
                         decimal yume = 0;
                         yume = Convert.ToDecimal( labshepin_yue.Text.ToString()) - numshepin_shishou.Value;
-                        neirong.Append(string.Format("您尾号为{0}的卡已经消费{1}元,当前卡内余额{2}元.如有异议请致电{3}", tbshepin_kahao.Text.Trim().GetKahaoHou3count(), numshepin_shishou.Value.ToString(), yume.ToString(), Comment.MenDianPhone));
+                        neirong.Append(string.Format("您尾号为{0}的卡已经消费{1}元,当前卡内余额{2}元.如有异议请致电{3}", Comment.GetKahaoHou3count(tbshepin_kahao.Text.Trim()), numshepin_shishou.Value.ToString(), yume.ToString(), Comment.MenDianPhone));
                     }
                     else
                     {

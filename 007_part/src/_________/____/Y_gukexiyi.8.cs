@@ -7,18 +7,13 @@ using System.Linq;
 using System.Management;
 using System.Text;
 using System.Windows.Forms;
-using Htmltopdfclass;
 using Valnoria;
 using 洗衣收银软件普及版.zhifu;
 using 洗衣收银软件普及版.顾客管理;
-using 洗衣收银软件普及版.哪吒数据公共类;
-using 衣物数据库;
 
 using 洗衣收银软件普及版.Properties;
-using 洗衣收银软件普及版.打印中心;
-using 洗衣收银软件普及版.服务器;
-using 洗衣收银软件普及版.暂存单;
 using 洗衣收银软件普及版.店内管理;
+using WFAxiyipujibanshouchiji;
 
 using ICSharpCode.SharpZipLib.Zip;
 

@@ -6,13 +6,10 @@ using System.Drawing;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using 洗衣收银软件普及版.MiClass;
 using 洗衣收银软件普及版.DAL;
-using 洗衣收银软件普及版.Commen;
-using 洗衣收银软件普及版.Forms;
 using 洗衣收银软件普及版.Modal;
 using 洗衣收银软件普及版.MiFastReport;
-using 洗衣收银软件普及版.收银;
+using WFAxiyipujibanshouchiji;
 namespace 洗衣收银软件普及版.衣物管理
 {
     public partial class Y_gukexiyi : Form
@@ -471,7 +468,6 @@ namespace 洗衣收银软件普及版.衣物管理
             }
             return result_dt;
         }
-        private static DataTable dtTiShi;
 
         private void Y_gukexiyi_Load(object sender, EventArgs e)
         {

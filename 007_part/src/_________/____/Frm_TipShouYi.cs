@@ -1,0 +1,71 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace 洗衣收银软件普及版.衣物管理
+{
+    /// <summary>
+    /// Asked at a card checkout when the card holds less than the amount due: 充值 answers Yes
+    /// (the member's card is topped up first), 取消 answers No (the order goes to the cash tab).
+    /// </summary>
+    public class Frm_TipShouYi : Form
+    {
+        private Label lblMessage;
+        private Button btnYes;
+        private Button btnNo;
+
+        public Frm_TipShouYi()
+        {
+            InitializeComponent();
+        }
+
+        private void btnYes_Click(object sender, EventArgs e)
+        {
+            this.DialogResult = DialogResult.Yes;
+            this.Close();
+        }
+
+        private void btnNo_Click(object sender, EventArgs e)
+        {
+            this.DialogResult = DialogResult.No;
+            this.Close();
+        }
+
+        private void InitializeComponent()
+        {
+            this.lblMessage = new Label();
+            this.btnYes = new Button();
+            this.btnNo = new Button();
+            this.SuspendLayout();
+            this.lblMessage.Font = new Font("宋体", 12F);
+            this.lblMessage.Location = new Point(12, 12);
+            this.lblMessage.Name = "lblMessage";
+            this.lblMessage.Size = new Size(316, 60);
+            this.lblMessage.Text = "卡内余额不足，是否充值？";
+            this.lblMessage.TextAlign = ContentAlignment.MiddleCenter;
+            this.btnYes.Location = new Point(70, 84);
+            this.btnYes.Name = "btnYes";
+            this.btnYes.Size = new Size(80, 30);
+            this.btnYes.Text = "充值";
+            this.btnYes.Click += new EventHandler(this.btnYes_Click);
+            this.btnNo.Location = new Point(190, 84);
+            this.btnNo.Name = "btnNo";
+            this.btnNo.Size = new Size(80, 30);
+            this.btnNo.Text = "取消";
+            this.btnNo.Click += new EventHandler(this.btnNo_Click);
+            this.AcceptButton = this.btnYes;
+            this.CancelButton = this.btnNo;
+            this.ClientSize = new Size(340, 130);
+            this.Controls.Add(this.lblMessage);
+            this.Controls.Add(this.btnYes);
+            this.Controls.Add(this.btnNo);
+            this.FormBorderStyle = FormBorderStyle.FixedDialog;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "Frm_TipShouYi";
+            this.StartPosition = FormStartPosition.CenterParent;
+            this.Text = "余额不足";
+            this.ResumeLayout(false);
+        }
+    }
+}
