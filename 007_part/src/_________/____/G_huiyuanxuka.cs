@@ -9,6 +9,11 @@ namespace 洗衣收银软件普及版.顾客管理
     /// </summary>
     public class G_huiyuanxuka : Form
     {
+        /// <summary>
+        /// The card number (or phone) the form is opened for.
+        /// </summary>
+        public string Chuankahao { get; set; }
+
         public G_huiyuanxuka()
         {
             InitializeComponent();
