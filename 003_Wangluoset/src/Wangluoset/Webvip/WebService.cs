@@ -1599,5 +1599,27 @@ namespace Wangluoset.Webvip {
                 this.wlbdianmaField = value;
             }
         }
+        
+        public string Gukename {
+            get {
+                return this.gukenameField;
+            }
+            set {
+                this.gukenameField = value;
+            }
+        }
+        
+        public string Gukephone {
+            get {
+                return this.gukephoneField;
+            }
+            set {
+                this.gukephoneField = value;
+            }
+        }
+        
+        private string gukenameField;
+        
+        private string gukephoneField;
     }
 }

@@ -210,9 +210,9 @@ namespace 洗衣收银软件普及版.Properties {
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("100")]
-        public decimal 干洗 {
+        public int 干洗 {
             get {
-                return ((decimal)(this["干洗"]));
+                return ((int)(this["干洗"]));
             }
             set {
                 this["干洗"] = value;
@@ -222,9 +222,9 @@ namespace 洗衣收银软件普及版.Properties {
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("100")]
-        public decimal 水洗 {
+        public int 水洗 {
             get {
-                return ((decimal)(this["水洗"]));
+                return ((int)(this["水洗"]));
             }
             set {
                 this["水洗"] = value;
@@ -234,9 +234,9 @@ namespace 洗衣收银软件普及版.Properties {
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("100")]
-        public decimal 单烫 {
+        public int 单烫 {
             get {
-                return ((decimal)(this["单烫"]));
+                return ((int)(this["单烫"]));
             }
             set {
                 this["单烫"] = value;
@@ -246,9 +246,9 @@ namespace 洗衣收银软件普及版.Properties {
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("100")]
-        public decimal 织补 {
+        public int 织补 {
             get {
-                return ((decimal)(this["织补"]));
+                return ((int)(this["织补"]));
             }
             set {
                 this["织补"] = value;
@@ -258,9 +258,9 @@ namespace 洗衣收银软件普及版.Properties {
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("100")]
-        public decimal 加急 {
+        public int 加急 {
             get {
-                return ((decimal)(this["加急"]));
+                return ((int)(this["加急"]));
             }
             set {
                 this["加急"] = value;
@@ -270,9 +270,9 @@ namespace 洗衣收银软件普及版.Properties {
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("100")]
-        public decimal 精洗 {
+        public int 精洗 {
             get {
-                return ((decimal)(this["精洗"]));
+                return ((int)(this["精洗"]));
             }
             set {
                 this["精洗"] = value;

@@ -14,6 +14,7 @@ using 洗衣收银软件普及版.顾客管理;
 using 洗衣收银软件普及版.Properties;
 using 洗衣收银软件普及版.店内管理;
 using WFAxiyipujibanshouchiji;
+using WFA拍照;
 
 using ICSharpCode.SharpZipLib.Zip;
 
