@@ -33,7 +33,7 @@ namespace Maticsoft.DBUtility
         {
             using (OleDbConnection connection = new OleDbConnection(connectionString))
             {
-                OleDbCommand cmd = Command(SQLString, connection, cmdParms);
+                OleDbCommand cmd = DbHelperOleDb.Command(SQLString, connection, cmdParms);
                 DataTable dt = new DataTable();
                 new OleDbDataAdapter(cmd).Fill(dt);
                 return dt;
@@ -46,7 +46,7 @@ namespace Maticsoft.DBUtility
         public int ExecuteSql(string SQLString, params OleDbParameter[] cmdParms)
         {
             using (OleDbConnection connection = new OleDbConnection(connectionString))
-            using (OleDbCommand cmd = Command(SQLString, connection, cmdParms))
+            using (OleDbCommand cmd = DbHelperOleDb.Command(SQLString, connection, cmdParms))
             {
                 connection.Open();
                 return cmd.ExecuteNonQuery();
@@ -83,14 +83,6 @@ namespace Maticsoft.DBUtility
                     tx.Commit();
                 }
             }
-        }
-
-        private static OleDbCommand Command(string SQLString, OleDbConnection connection, OleDbParameter[] cmdParms)
-        {
-            OleDbCommand cmd = new OleDbCommand(SQLString, connection);
-            if (cmdParms != null)
-                foreach (OleDbParameter p in cmdParms) cmd.Parameters.Add(p);
-            return cmd;
         }
     }
 }
