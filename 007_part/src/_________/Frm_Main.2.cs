@@ -8,13 +8,8 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using 洗衣收银软件普及版.BLL;
-using 洗衣收银软件普及版.BLL.Xiyi;
 using 洗衣收银软件普及版.Model;
 using 洗衣收银软件普及版.Modal;
-using 洗衣收银软件普及版.Publics;
-using 洗衣收银软件普及版.WangzhanServer;
-using 洗衣收银软件普及版.Watcher;
-using 洗衣收银软件普及版.WlbxiyiServer;
 
 namespace 洗衣收银软件普及版
 {
@@ -312,13 +307,6 @@ namespace 洗衣收银软件普及版
             }
         }
 
-        private static string SqlText(string value)
-        {
-            // Doubles single quotes so values can sit inside the quoted SQL literals built below.
-            // Null passes through as null.
-            return value == null ? null : value.Replace("'", "''");
-        }
-
         private void ChongZhiHuiYuan_Way(Maticsoft.Model.t_huiyuan_faka t_Huiyuan_, 洗衣收银软件普及版.Modal.t_Huiyuan_Fanhuan t_Huiyuan_f)
         {
             System.Text.StringBuilder billInfoPrint = new System.Text.StringBuilder();
@@ -381,7 +369,7 @@ namespace 洗衣收银软件普及版
                     MessageBox.Show("网络版店码不能为空！");
                     return;
                 }
-                洗衣收银软件普及版.WlbxiyiServer.Vip vip = wlbhelper.OnlySelvipbykahao(t_Huiyuan_f.huiyuan_kahao);
+                Wangluoset.Webvip.Vip vip = wlbhelper.OnlySelvipbykahao(t_Huiyuan_f.huiyuan_kahao);
                 t_huiyuan_faka_m.ka_yue = (decimal)caozno;
                 t_huiyuan_faka_m.chongzhi_shijian = System.DateTime.Now;
                 t_huiyuan_faka_m.chongzhiyuan = Frm_Main.yuangong_name;

@@ -5,12 +5,9 @@ using System.Linq;
 using System.Windows.Forms;
 using System.IO;
 using System.Web;
-using 洗衣收银软件普及版.用户管理;
 using 洗衣收银软件普及版.店内管理;
 using 洗衣收银软件普及版.顾客管理;
 using 洗衣收银软件普及版.衣物管理;
-using 洗衣收银软件普及版.财务管理;
-using 洗衣收银软件普及版.查询打印;
 using System.Data.SqlClient;
 using Maticsoft.BLL;
 using 洗衣收银软件普及版.短信;
@@ -587,15 +584,6 @@ namespace 洗衣收银软件普及版
         private void 数据管理ToolStripMenuItem_Click(object sender, EventArgs e)
         {
 
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
         }
     }
 }
