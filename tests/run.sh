@@ -3,7 +3,7 @@
 # Prints xunit's summary as the closing line "N passed, N failed".
 set -uo pipefail
 cd "$(dirname "$0")/.."
-export MONO_IOMAP=all LANG=zh_CN.UTF-8 LC_ALL=zh_CN.UTF-8
+export MONO_IOMAP=all LANG=zh_CN.UTF-8
 dotnet build XiyiShouyin.sln -nologo -v q || exit 1
 runner=$(ls "$(dotnet nuget locals global-packages -l | sed 's/^[^:]*: //')"xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 mkdir -p tests/results
