@@ -70,13 +70,25 @@ namespace Tests
 
         public static T Get<T>(object form, string field)
         {
-            return (T)form.GetType().GetField(field, Any).GetValue(form);
+            for (Type t = form.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(field, Any | BindingFlags.DeclaredOnly);
+                if (f != null) return (T)f.GetValue(form);
+            }
+            throw new MissingFieldException(form.GetType().Name, field);
         }
 
         /// <summary>Runs an event handler of the form as a click would.</summary>
         public static void Click(object form, string handler)
         {
-            form.GetType().GetMethod(handler, Any).Invoke(form, new object[] { null, EventArgs.Empty });
+            for (Type t = form.GetType(); t != null; t = t.BaseType)
+            {
+                MethodInfo m = t.GetMethod(handler, Any | BindingFlags.DeclaredOnly);
+                if (m == null) continue;
+                m.Invoke(form, new object[] { null, EventArgs.Empty });
+                return;
+            }
+            throw new MissingMethodException(form.GetType().Name, handler);
         }
     }
 }
