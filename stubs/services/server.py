@@ -6,6 +6,7 @@ Serves only the operations the programs call, keeps what it is sent and answers 
     head-office upload velritix.WebService1 (ASMX): FavipfakaData FabankaData FaxukaData FaquzouyiwuData
     network edition Wangluoset.Webvip (ASMX): the member, garment and bill calls of VelrovexHelper
     cloud backup BackUpService (WCF): GetStoreInfo ExecuteStore GetStore (TB_StoreNotes in SQLite)
+    cloud backup page BakUp.BakUp (ASMX): GetUrl answers the seeded backup page's Url ('' when none)
     WeChat push Push.WeChatPushClient (WCF): the *Push calls
     head office ServiceGetdata (WCF): Getlogin
     activation ZhumimaJihuo.Service1 (ASMX): Jihuo always refuses
@@ -25,7 +26,7 @@ XSI = 'http://www.w3.org/2001/XMLSchema-instance'
 TEMPURI = 'http://tempuri.org/'
 DC = 'http://schemas.datacontract.org/2004/07/'
 COLLECTIONS = ('users', 'vips', 'vipbills', 'yiwus', 'dianbills', 'uploads', 'stores', 'pushes',
-               'sms_accounts', 'sms_sent', 'TB_StoreNotes')
+               'sms_accounts', 'sms_sent', 'bakup', 'TB_StoreNotes')
 NOTES = ('ShopID', 'ShopName', 'ShopPhone', 'ShopAddress', 'ShopAddTime', 'ShopUploadTime', 'SignID', 'ShiYong')
 
 lock = threading.RLock()
@@ -316,6 +317,7 @@ OPS = {
     'GetStoreInfo': (['signID'], getstoreinfo, DC + 'CloudBackUp'),
     'ExecuteStore': (['sql'], executestore, None),
     'GetStore': (['code', 'pwd', 'remark'], getstore, DC + 'CloudBackUp'),
+    'GetUrl': ([], lambda a: [('GetUrlResult', (state['bakup'][:1] or [{}])[0].get('Url', ''))], None),
     'Getlogin': (['code'], lambda a: [('GetloginResult', find('users', Code=a[0]))], DC + 'Belvolor.Model'),
     'Jihuo': (['jihuoma'], lambda a: [('JihuoResult', False), ('retMsg', '激活码无效！')], None),
 }
@@ -324,7 +326,7 @@ for _op in ('Yiwusongxi', 'Quyi', 'Yiwutuikuai', 'Yiwuhoufukuai', 'Yiwufanxi', '
 for _op in ('XiaoFPush', 'ShouYPush', 'ChongZPush', 'TuiKPush', 'BuKPush', 'GuiSPush', 'QuZPush', 'QuYPush'):
     OPS[_op] = push(_op)
 MUTATING = set(OPS) - {'GetVip', 'Selkahao', 'SelvipBynameorkahao', 'Getvipbill', 'GetStoreInfo', 'GetStore',
-                       'Getlogin', 'Jihuo'}
+                       'GetUrl', 'Getlogin', 'Jihuo'}
 
 
 def soap(path, body):

@@ -15,8 +15,10 @@ namespace 洗衣收银软件普及版.Model
         public string NCardNum { get; set; }
         public string DianH { get; set; }
         public string Mobile { get; set; }
-        public DateTime CreateTime { get; set; }
-        public string IsDelete { get; set; }
+        // A new record is made when a push fails and is listed (IsDelete '0', CreateTime in the
+        // chosen days) until it is resent.
+        public DateTime CreateTime { get; set; } = DateTime.Now;
+        public string IsDelete { get; set; } = "0";
         public string CardType { get; set; }
         public string CardNum { get; set; }
         public string JinE { get; set; }
