@@ -326,7 +326,9 @@ namespace 洗衣收银软件普及版
             string jjj = "update t_huiyuan_faka set ka_yue='" + caozno + @"',chongzhi_shijian=now() ,chongzhiyuan='" + SqlText(Frm_Main.yuangong_name) + @"',zengkuan_jine=" + t_Huiyuan_f.JinEr + @" " + zengSongStr + @" where huiyuan_kahao='" + SqlText(t_Huiyuan_.huiyuan_kahao) + "'";
 
 
-            string huiyuanid = this.local_class.p_fieldvalue("select huiyuan_id from t_huiyuan_faka where huiyuan_kahao='" + SqlText(t_Huiyuan_.huiyuan_kahao) + "'", "t_huiyuan_faka", "huiyuan_id");
+            // Runs on a pool thread (FanXian_Way): its own connection, not the window's, which the
+            // window's load is using at the same time.
+            string huiyuanid = new local_class().p_fieldvalue("select huiyuan_id from t_huiyuan_faka where huiyuan_kahao='" + SqlText(t_Huiyuan_.huiyuan_kahao) + "'", "t_huiyuan_faka", "huiyuan_id");
             string tz1 = System.DateTime.Now.ToString();
 
             // Logs a top-up row with zero received, cash and card amounts, since the credit is
