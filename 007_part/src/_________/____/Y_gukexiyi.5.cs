@@ -153,8 +153,8 @@ namespace 洗衣收银软件普及版.衣物管理
             {
             }
             com_rest();
-            Frm_Main.CommonMain.Load_yiwupandain();
-            Frm_Main.CommonMain.Load_huiyuantixing();
+            Frm_Main.CommonMain?.Load_yiwupandain();
+            Frm_Main.CommonMain?.Load_huiyuantixing();
             this.Dispose();
         }
 

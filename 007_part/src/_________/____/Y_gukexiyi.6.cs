@@ -153,7 +153,7 @@ namespace 洗衣收银软件普及版.衣物管理
                 {
                     // Staff without the "会员充值" right are sent to the cash tab. Staff with it may
                     // open the top-up form and then reload the card.
-                    if (!Frm_Main.quanxian.Contains("会员充值"))
+                    if (!(Frm_Main.quanxian ?? "").Contains("会员充值"))
                     {
                         MessageBox.Show("卡内余额不足，请用现金结账！");
                         Kahao = "";
@@ -452,7 +452,7 @@ namespace 洗衣收银软件普及版.衣物管理
                 // DcCard.vipLeaveMoney must parse as a decimal, so the card has to be read first.
                 if (decimal.Parse(DcCard.vipLeaveMoney) < shishou_jine)
                 {
-                    if (!Frm_Main.quanxian.Contains("会员充值"))
+                    if (!(Frm_Main.quanxian ?? "").Contains("会员充值"))
                     {
                         MessageBox.Show("卡内余额不足，请用现金结账！");
                         Kahao = "";

@@ -296,7 +296,7 @@ namespace 洗衣收银软件普及版.衣物管理
                 // without charging.
                 if (decimal.Parse(DcCardfei.vipLeaveMoney) < shishou_jine)
                 {
-                    if (!Frm_Main.quanxian.Contains("会员充值"))
+                    if (!(Frm_Main.quanxian ?? "").Contains("会员充值"))
                     {
                         MessageBox.Show("卡内余额不足，请用现金结账！");
                     Kahao = "";

@@ -1660,6 +1660,10 @@ namespace 洗衣收银软件普及版.衣物管理
       this.dgv_shouyilist.ColumnWidthChanged += new DataGridViewColumnEventHandler(this.dgv_shouyilist_ColumnWidthChanged);
       this.dgv_shouyilist.CurrentCellChanged += new EventHandler(this.dgv_shouyilist_CurrentCellChanged);
       this.dgv_shouyilist.DataBindingComplete += new DataGridViewBindingCompleteEventHandler(this.dgv_shouyilist_DataBindingComplete);
+      // Mono's grid, unlike .NET's, neither raises DataBindingComplete after each change of its list nor
+      // refreshes the cell being edited when its row changes; the table's own events do both.
+      this.dt_shouyi.RowChanged += (s, e) => { if (this.dgv_shouyilist.IsCurrentCellInEditMode) this.dgv_shouyilist.RefreshEdit(); this.dgv_shouyilist_DataBindingComplete(this.dgv_shouyilist, null); };
+      this.dt_shouyi.RowDeleted += (s, e) => this.dgv_shouyilist_DataBindingComplete(this.dgv_shouyilist, null);
       this.dgv_shouyilist.Scroll += new ScrollEventHandler(this.dgv_shouyilist_Scroll);
       this.dgv_shouyilist.SelectionChanged += new EventHandler(this.dgv_shouyilist_SelectionChanged);
       this.dgv_shouyilist.MouseLeave += new EventHandler(this.dgv_shouyilist_MouseLeave);
