@@ -179,7 +179,7 @@ CREATE TABLE HolidayInfo (ID INTEGER PRIMARY KEY AUTOINCREMENT, HolidayNote TEXT
 -- Where Jet would give two columns the same name, the program reads them as "table.column".
 
 CREATE VIEW v_huiyuan_faka AS
-  SELECT f.*, k.qixian FROM t_huiyuan_faka f LEFT JOIN t_kazhong_leixing k ON k.ka_name = f.ka_name;
+  SELECT f.*, k.qixian, k.dazhe_bilv FROM t_huiyuan_faka f LEFT JOIN t_kazhong_leixing k ON k.ka_name = f.ka_name;
 
 CREATE VIEW v_banka AS SELECT * FROM t_banka;
 
