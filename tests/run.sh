@@ -5,9 +5,10 @@ set -uo pipefail
 cd "$(dirname "$0")/.."
 export MONO_IOMAP=all LANG=zh_CN.UTF-8
 dotnet build XiyiShouyin.sln -nologo -v q || exit 1
+make -s -C stubs/modem || exit 1
 runner=$(ls "$(dotnet nuget locals global-packages -l | sed 's/^[^:]*: //')"xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 mkdir -p tests/results
-xvfb-run -a mono "$runner" tests/bin/Debug/Tests.dll -noshadow -xml tests/results/xunit.xml "$@" | tee tests/results/xunit.log
+xvfb-run -a env LD_PRELOAD="$PWD/stubs/modem/libptyfix.so" mono "$runner" tests/bin/Debug/Tests.dll -noshadow -xml tests/results/xunit.xml "$@" | tee tests/results/xunit.log
 code=${PIPESTATUS[0]}
 python3 - <<'PY'
 import xml.etree.ElementTree as ET
