@@ -462,9 +462,9 @@ namespace 洗衣收银软件普及版.店内管理
                                                 +",'"+YinLian_ShouYi+"','"+YinLian_QuanShouYi+"','"+YinLian_QuYi+"','"+YinLian_QuanQuyi+"','"+YinLian_BanKa+"','"+YinLian_ChongZhi+
                                                 "','"+cz_banka+"','"+cz_chongzhi+"')");
             #endregion
-            // The form is hidden and minimized with no control box. Closing it here ends the
-            // closing run right after the insert.
-            Close();
+            // The form is hidden and minimized with no control box. It closes right after the
+            // insert, once its Load has returned (Mono cannot close a form inside its Load).
+            BeginInvoke(new MethodInvoker(Close));
         }
     }
 }

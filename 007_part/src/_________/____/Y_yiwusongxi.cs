@@ -207,9 +207,8 @@ namespace 洗衣收银软件普及版.衣物管理
         {
             bool zw = false;//是否有挂点
             DateTime dt = DateTime.Now;
-            // Returns when the list is empty. If rows exist but none are checked, an empty batch
-            // still runs through notify and print.
-            if (lv_songxi.Items.Count == 0)
+            // Returns when no row is checked (or the list is empty).
+            if (lv_songxi.CheckedItems.Count == 0)
             {
                 return;
             }
