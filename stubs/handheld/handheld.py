@@ -4,7 +4,7 @@
 #
 #   socat -d -d pty,raw,echo=0,link=/tmp/ttyPC pty,raw,echo=0,link=/tmp/ttyHH &
 #   (the program opens /tmp/ttyPC; this script opens /tmp/ttyHH)
-#   python3 handheld.py /tmp/ttyHH 'ywpd<1#100001#VIP001#13800000000#1-2+3#25' \
+#   python3 handheld.py /tmp/ttyHH 'ywpd<1#VIP001#13800000000#75#1-2+3#25' \
 #                                  'hycz<2#VIP001#13800000000#100#50'
 #
 # What the program sends (GB2312, fixed-width fields, no terminator), printed as it arrives:
@@ -14,9 +14,9 @@
 #   OKOVER                                             the download is complete
 # What the terminal sends back: records joined by '>' and closed by JIESHU, each record
 #   <kind><<id>#field#field...  with kind
-#   ywpd  garment ticket: #barcode#card#phone#garments#amount (garments: name-attr+attr_name-...,
-#         by the numbers downloaded above); a ticket containing KJXF is a quick purchase:
-#         #card#phone#balance#KJXF#amount
+#   ywpd  garment ticket: #card#phone#balance#garments#amount (card empty for a walk-in; the program
+#         gives the ticket and barcode numbers; garments: name-attr+attr_name-..., by the numbers
+#         downloaded above); a ticket containing KJXF is a quick purchase: #card#phone#balance#KJXF#amount
 #   ywsx  garment handed out: #barcode
 #   hycz  member top-up: #card#phone#balance#amount
 # The records given (arguments, or lines of --file) are sent once OKOVER has arrived, or at once
@@ -79,7 +79,7 @@ def main():
     ap.add_argument("--now", action="store_true", help="send the records at once, not after OKOVER")
     ap.add_argument("--quiet", type=float, default=30.0, help="stop after this many idle seconds")
     ap.add_argument("--encoding", default="gb2312")
-    a = ap.parse_args()
+    a = ap.parse_intermixed_args()
 
     records = list(a.records)
     if a.file:

@@ -171,6 +171,7 @@ namespace 洗衣收银软件普及版.手持机
             SbRecivedData.Length = 0;
             cmbPorts.DataSource = System.IO.Ports.SerialPort.GetPortNames();
             serialPort1.Encoding = Encoding.GetEncoding("Gb2312");
+            MonoSerialEvents.Watch(this, serialPort1, serialPort1_DataReceived);
             dsYiWu = GetYiWuXiangQing();
             //条码
             dtTiaoMa.Columns.Add("TiaoMa");
