@@ -82,6 +82,7 @@ namespace Tests
                 Assert.Equal("关闭", Shop.Get<Button>(form, "btnOK").Text);
                 Shop.Click(form, "btnYiwu_Click");
                 Shop.Click(form, "button2_Click");
+                Shop.Pump();
                 form.Close();
                 Assert.Equal(new[] { "<- ywmc<1 | 衬衫 | 15", "<- ywmc<2 | 西裤 | 20", "<- OKOVER" },
                     terminal.Output().Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries));
