@@ -24,28 +24,38 @@ namespace Tests
             return Convert.ToString(DbHelperOleDb.GetSingle(sql));
         }
 
-        private static 洗衣收银软件普及版.衣物管理.Y_yiwusongxi OpenSend(bool print)
+        /// <summary>Two hooks free, two garments of one ticket taken in, the send screen open; its
+        /// send list goes to a file standing in for the USB receipt printer, given to <paramref name="test"/>.</summary>
+        private static void Send(Action<洗衣收银软件普及版.衣物管理.Y_yiwusongxi, string> test)
         {
             Shop.Reset();
             foreach (int hook in new[] { 1, 2 })
                 DbHelperOleDb.ExecuteSql("insert into t_yiwuguadian(quyu,yijiahao,shifou_zhanyong) values('A'," + hook + ",'未占用')");
             Garment("000001", "100001", "衬衫");
             Garment("000001", "100002", "西裤");
+            string printer = Path.GetTempFileName();
+            Environment.SetEnvironmentVariable("USB0", printer);
             var form = new 洗衣收银软件普及版.衣物管理.Y_yiwusongxi();
-            form.Show();
-            Shop.Pump();
-            Shop.Get<CheckBox>(form, "ckb_dayin").Checked = print;
-            return form;
+            try
+            {
+                form.Show();
+                Shop.Pump();
+                Shop.Get<CheckBox>(form, "ckb_dayin").Checked = true;
+                test(form, printer);
+            }
+            finally
+            {
+                form.Dispose();
+                Environment.SetEnvironmentVariable("USB0", null);
+                File.Delete(printer);
+            }
         }
 
         [Fact]
         public void SendingOneGarmentTakesAHookAndDropsItFromTheList()
         {
-            string printer = Path.GetTempFileName();
-            Environment.SetEnvironmentVariable("USB0", printer);
-            try
+            Send((form, printer) =>
             {
-                var form = OpenSend(true);
                 ListView list = Shop.Get<ListView>(form, "lv_songxi");
                 Assert.Equal(2, list.Items.Count);
                 list.Items[1].Checked = false;
@@ -59,38 +69,22 @@ namespace Tests
                 Assert.Contains("100001  ", printed);
                 Assert.DoesNotContain("100002", printed);
                 Assert.Empty(Shop.Boxes);
-                form.Dispose();
-            }
-            finally
-            {
-                Environment.SetEnvironmentVariable("USB0", null);
-                File.Delete(printer);
-            }
+            });
         }
-    
+
         [Fact]
         public void SendingWithNothingCheckedSendsAndPrintsNothing()
         {
-            string printer = Path.GetTempFileName();
-            Environment.SetEnvironmentVariable("USB0", printer);
-            try
+            Send((form, printer) =>
             {
-                var form = OpenSend(true);
                 Shop.Get<CheckBox>(form, "ckb_checked").Checked = false;
                 Shop.Click(form, "bt_songxi_Click");
                 Shop.Pump();
                 Assert.Equal(2, Shop.Get<ListView>(form, "lv_songxi").Items.Count);
-                Assert.Equal("0", Value("select count(*) from t_shouyi_kaidan where songxi_id is not null"));
-                Assert.Equal("0", Value("select count(*) from t_yiwuguadian where shifou_zhanyong='占用'"));
+                Assert.Equal("0|0", Value("select count(*) from t_shouyi_kaidan where songxi_id is not null") + "|" + Value("select count(*) from t_yiwuguadian where shifou_zhanyong='占用'"));
                 Assert.Equal(0, new FileInfo(printer).Length);
                 Assert.True(Shop.Get<Button>(form, "bt_songxi").Enabled);
-                form.Dispose();
-            }
-            finally
-            {
-                Environment.SetEnvironmentVariable("USB0", null);
-                File.Delete(printer);
-            }
+            });
         }
 
         private static void Sale(string piao, double jine, string fangshi, DateTime when)
