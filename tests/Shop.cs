@@ -19,7 +19,7 @@ namespace Tests
     {
         private const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public;
 
-        /// <summary>Texts of the message boxes shown since the last Reset.</summary>
+        /// <summary>Texts of the message boxes (and the program's own, FrmTiShi) shown since the last Reset.</summary>
         public static readonly List<string> Boxes = new List<string>();
 
         /// <summary>How the next message boxes are answered, in order; then OK.</summary>
@@ -45,9 +45,9 @@ namespace Tests
         {
             foreach (Form f in new List<Form>(OpenForms()))
             {
-                if (f.GetType().Name != "MessageBoxForm") continue;
+                if (f.GetType().Name != "MessageBoxForm" && !(f is 洗衣收银软件普及版.FrmTiShi)) continue;
                 FieldInfo text = f.GetType().GetField("msgbox_text", Any);
-                Boxes.Add(text == null ? f.Text : (string)text.GetValue(f));
+                Boxes.Add(f is 洗衣收银软件普及版.FrmTiShi ? ((洗衣收银软件普及版.FrmTiShi)f).ValueData : text == null ? f.Text : (string)text.GetValue(f));
                 f.DialogResult = Answers.Count > 0 ? Answers.Dequeue() : DialogResult.OK;
                 f.Close();
             }

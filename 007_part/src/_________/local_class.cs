@@ -227,6 +227,10 @@ namespace 洗衣收银软件普及版
         }
         public void Load_dataGrid(DataSet ds, DataGridView dgv)
         {
+            // Under Mono a new source first moves the current cell off the old rows while they are still
+            // selected, and rebinds a shown grid to its designer DataSet itself (one empty row): unselect, unbind
+            dgv.ClearSelection();
+            dgv.DataSource = null;
             dgv.DataSource = new DataTable();
             dgv.DataSource = ds.Tables[0].DefaultView;
         }

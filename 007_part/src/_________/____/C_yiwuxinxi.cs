@@ -335,8 +335,8 @@ namespace 洗衣收银软件普及版.初始设置 {
         /// </summary>
         private void Load_dataShuxing() {
             string fieldshuxing = getshuxingziduan();
-            // Only rows holding a value in the selected attribute column are meant to be listed.
-            DataSet ds = local_class.p_dataset("select * from t_yiwushuxing where " + fieldshuxing + "<>null", "t_yiwushuxing");
+            // Only rows holding a value in the selected attribute column are listed (Jet 4.0 matches no row with "<>null").
+            DataSet ds = local_class.p_dataset("select * from t_yiwushuxing where " + fieldshuxing + " is not null", "t_yiwushuxing");
             local_class.Load_dataGrid(ds, dgv_shuxing);
             this.tool_count.Text = "共 " + ds.Tables[0].Rows.Count.ToString() + " 条记录";
             tb_yw_name.Text = "";
