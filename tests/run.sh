@@ -6,11 +6,8 @@ cd "$(dirname "$0")/.."
 export MONO_IOMAP=all LANG=zh_CN.UTF-8
 dotnet build XiyiShouyin.sln -nologo -v q || exit 1
 runner=$(ls "$(dotnet nuget locals global-packages -l | sed 's/^[^:]*: //')"xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
-# The runner sits beside the tests, so that Application.StartupPath (print templates, PrintNummber.xml,
-# SetHardware.ini) is the tests' folder, as it is the program's folder in a run.
-cp "$(dirname "$runner")"/xunit.console.exe* "$(dirname "$runner")"/xunit.runner.*.dll tests/bin/Debug/
 mkdir -p tests/results
-xvfb-run -a mono tests/bin/Debug/xunit.console.exe tests/bin/Debug/Tests.dll -noshadow -xml tests/results/xunit.xml "$@" | tee tests/results/xunit.log
+xvfb-run -a mono "$runner" tests/bin/Debug/Tests.dll -noshadow -xml tests/results/xunit.xml "$@" | tee tests/results/xunit.log
 code=${PIPESTATUS[0]}
 python3 - <<'PY'
 import xml.etree.ElementTree as ET
