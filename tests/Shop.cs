@@ -27,6 +27,17 @@ namespace Tests
 
         private static Timer boxTimer;
 
+        static Shop()
+        {
+            // Mono, in a second AppDomain such as xunit's: System.Web's first use (a SOAP proxy, e.g.
+            // the network edition's AppService) swaps ConfigurationManager over to web.config, and
+            // AppSettings comes back empty. The swap is made here once and undone.
+            FieldInfo system = typeof(System.Configuration.ConfigurationManager).GetField("configSystem", BindingFlags.Static | BindingFlags.NonPublic);
+            object own = system == null ? null : system.GetValue(null);
+            Type.GetType("System.Web.HttpRuntime, System.Web, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a").GetProperty("AppDomainAppPath").GetValue(null, null);
+            if (system != null) system.SetValue(null, own);
+        }
+
         /// <summary>Deletes the shop database, so that the next connection makes it anew from the schema.</summary>
         public static void Reset()
         {

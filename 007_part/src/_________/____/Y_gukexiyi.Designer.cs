@@ -1638,6 +1638,8 @@ namespace 洗衣收银软件普及版.衣物管理
       this.dgv_shouyilist.BackgroundColor = Color.White;
       this.dgv_shouyilist.ColumnHeadersHeight = 28;
       this.dgv_shouyilist.Columns.AddRange((DataGridViewColumn) this.idDataGridViewTextBoxColumn, (DataGridViewColumn) this.MianX, (DataGridViewColumn) this.coldel, (DataGridViewColumn) this.col_dingjia, (DataGridViewColumn) this.ywnameDataGridViewTextBoxColumn, (DataGridViewColumn) this.yw_fuwu, (DataGridViewColumn) this.ywyanseDataGridViewTextBoxColumn, (DataGridViewColumn) this.ywpinpaiDataGridViewTextBoxColumn, (DataGridViewColumn) this.yw_zhuangtai, (DataGridViewColumn) this.ywtezhengDataGridViewTextBoxColumn, (DataGridViewColumn) this.yw_fujian, (DataGridViewColumn) this.gtb_jiage, (DataGridViewColumn) this.yiwujianshu, (DataGridViewColumn) this.quyu, (DataGridViewColumn) this.yijiahao, (DataGridViewColumn) this.huiyuanidDataGridViewTextBoxColumn, (DataGridViewColumn) this.shifousongxiDataGridViewTextBoxColumn, (DataGridViewColumn) this.colyw_dalei, (DataGridViewColumn) this.col_zhekou, (DataGridViewColumn) this.tmh);
+      this.ds_shouyi.EndInit();
+      this.dt_shouyi.EndInit();
       this.dgv_shouyilist.DataMember = "yw_name";
       this.dgv_shouyilist.DataSource = (object) this.ds_shouyi;
       this.dgv_shouyilist.EditMode = DataGridViewEditMode.EditOnEnter;
@@ -1826,8 +1828,6 @@ namespace 洗衣收银软件普及版.衣物管理
       this.tabpag_shepin.ResumeLayout(false);
       this.tabpag_shepin.PerformLayout();
       this.numshepin_shishou.EndInit();
-      this.ds_shouyi.EndInit();
-      this.dt_shouyi.EndInit();
       this.splitContainer1.Panel1.ResumeLayout(false);
       this.splitContainer1.Panel2.ResumeLayout(false);
       this.splitContainer1.ResumeLayout(false);
