@@ -6,6 +6,8 @@ cd "$(dirname "$0")/.."
 export MONO_IOMAP=all LANG=zh_CN.UTF-8
 dotnet build XiyiShouyin.sln -nologo -v q || exit 1
 runner=$(ls "$(dotnet nuget locals global-packages -l | sed 's/^[^:]*: //')"xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
+# Run from beside the tests: the program keeps its files (settings, print counts) at Application.StartupPath.
+cp -u "$(dirname "$runner")"/* tests/bin/Debug/ && runner=tests/bin/Debug/xunit.console.exe
 mkdir -p tests/results
 xvfb-run -a mono "$runner" tests/bin/Debug/Tests.dll -noshadow -xml tests/results/xunit.xml "$@" | tee tests/results/xunit.log
 code=${PIPESTATUS[0]}
