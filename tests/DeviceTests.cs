@@ -1,16 +1,14 @@
 using System;
 using System.IO;
-using System.Windows.Forms;
-using Maticsoft.DBUtility;
 using Xunit;
 using 洗衣收银软件普及版;
-using 洗衣收银软件普及版.顾客管理;
 
 namespace Tests
 {
     /// <summary>
-    /// The Windows and device DLLs as the program calls them under Mono: kernel32's INI calls and the
-    /// RF card reader (dcrf32), both mapped to stubs/native by the programs' .exe.config.
+    /// The Windows and device DLLs as the program calls them under Mono (mapped to stubs/native by
+    /// the programs' .exe.config). The RF card reader (dcrf32) finding no card is MemberTests'
+    /// password look-up of an RF card member.
     /// </summary>
     public class DeviceTests
     {
@@ -37,26 +35,6 @@ namespace Tests
             finally
             {
                 Directory.Delete(dir, true);
-            }
-        }
-
-        /// <summary>Member password lookup for an RF card (G_huiyuanmima): with no reader the card
-        /// number is not read, the clerk is asked to show the card and no password is shown.</summary>
-        [Fact]
-        public void RfCardNotReadAsksForTheCard()
-        {
-            Shop.Reset();
-            DbHelperOleDb.ExecuteSql("insert into t_huiyuan_faka(huiyuan_kahao,huiyuan_xingming,faka_leixing,guashi,huiyuan_mima) values('K9','张三','射频卡',0,'888')");
-            using (var form = new G_huiyuanmima())
-            {
-                form.Show();
-                Shop.Pump();
-                Shop.Get<RadioButton>(form, "rb_kahao").Checked = true;
-                Shop.Get<TextBox>(form, "tb_kahao").Text = "K9";
-                Shop.Click(form, "bt_chaxun_Click");
-                Assert.Equal(new[] { "请出示卡，将卡放在读卡器上！" }, Shop.Boxes);
-                Assert.Equal("", Shop.Get<TextBox>(form, "tb_kahao").Text);
-                Assert.Equal("", Shop.Get<Label>(form, "lab_mima").Text);
             }
         }
     }

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Data;
 using System.Linq;
 using Xunit;
 using 洗衣收银软件普及版;
@@ -11,7 +10,8 @@ namespace Tests
 {
     /// <summary>
     /// The shop database made from 007_part/xiyi_db.sql, through the Jet stand-in (stubs/Jet), as
-    /// the program's own data classes (local_class and the DALs) write and read it.
+    /// the program's own data classes (local_class and the DALs) write and read it. ("select top 1"
+    /// is WashTests': send-to-wash takes the first free hanger with it.)
     /// </summary>
     public class JetTests
     {
@@ -68,22 +68,6 @@ namespace Tests
             local.p_exen("insert into t_quzou_yiwu(huiyuan_id,piaodanhao,yiwujianshu,shouyi_shijian,MianX) values(7,'P1',2,'" + DateTime.Now + "','1')");
             local.p_exen("insert into t_quzou_yiwu(huiyuan_id,piaodanhao,yiwujianshu,shouyi_shijian,MianX) values(7,'P2',3,'" + DateTime.Now + "','0')");
             Assert.Equal("2", local.p_fieldvalue("select sum(yiwujianshu) as cis from t_quzou_yiwu where MianX=-1 and shouyi_shijian>=#" + DateTime.Now.ToString("yyyy-MM-01 00:00:01") + "#", "t_quzou_yiwu", "cis"));
-        }
-
-        /// <summary>Send-to-wash takes the first free hanger with "select top 1" and marks it taken.</summary>
-        [Fact]
-        public void TopOneFreeHanger()
-        {
-            var local = new local_class();
-            local.p_exen("insert into t_yiwuguadian(quyu,yijiahao,shifou_zhanyong) values('A',1,'占用')");
-            local.p_exen("insert into t_yiwuguadian(quyu,yijiahao,shifou_zhanyong) values('A',2,'未占用')");
-            local.p_exen("insert into t_yiwuguadian(quyu,yijiahao,shifou_zhanyong) values('A',3,'未占用')");
-            string sql = "select top 1 * from t_yiwuguadian where shifou_zhanyong = '未占用'";
-
-            DataTable first = local.p_dataset(sql, "tab").Tables[0];
-            Assert.Equal("2", first.Rows.Cast<DataRow>().Single()["yijiahao"].ToString());
-            local.p_exen("update t_yiwuguadian set shifou_zhanyong ='占用' where id=" + first.Rows[0]["id"]);
-            Assert.Equal("3", local.p_dataset(sql, "tab").Tables[0].Rows.Cast<DataRow>().Single()["yijiahao"].ToString());
         }
     }
 }

@@ -24,10 +24,6 @@ namespace Tests
         public SmsTests(Services services)
         {
             this.services = services;
-            // Mono: the first URL-encoding (the gateway's) otherwise asks System.Web's configuration,
-            // which in the test runner's AppDomain leaves ConfigurationManager reading machine.config
-            // only (the program itself runs in the default AppDomain, where this does not happen).
-            System.Web.Util.HttpEncoder.Current = System.Web.Util.HttpEncoder.Default;
             services.Post("/_seed", "{\"sms_accounts\":[{\"uid\":\"u1\",\"user\":\"shop\",\"pwd\":\"pw\",\"balance\":100}],\"sms_sent\":[]}");
             Shop.Reset();
             Frm_Main.yuangong_name = "测试员";
