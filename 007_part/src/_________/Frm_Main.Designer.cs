@@ -1852,7 +1852,7 @@ namespace 洗衣收银软件普及版
             // 
             // toolStripContainer1.BottomToolStripPanel
             // 
-            this.toolStripContainer1.BottomToolStripPanel.BackColor = System.Drawing.Color.Transparent;
+            this.toolStripContainer1.BottomToolStripPanel.BackColor = System.Drawing.Color.Empty; // Mono: a ToolStripPanel takes no Transparent; the background image below covers it
             this.toolStripContainer1.BottomToolStripPanel.BackgroundImage = global::洗衣收银软件普及版.Properties.Resources.下边背景;
             this.toolStripContainer1.BottomToolStripPanel.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.toolStripContainer1.BottomToolStripPanel.Controls.Add(this.tool_downmenu);

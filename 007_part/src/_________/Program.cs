@@ -33,6 +33,7 @@ namespace 洗衣收银软件普及版
                 // it at the end of the using block releases it only after the login form's message
                 // loop ends.
                 using (Mutex m = new Mutex(true, Application.ProductName, out isRuning))
+                using (FileStream runLock = RunLock(ref isRuning))
                 {
                     if (isRuning)
                     {
@@ -63,6 +64,25 @@ namespace 洗衣收银软件普及版
                 return true;
             }
             return false;
+        }
+
+        /// <summary>
+        /// Mono keeps a named mutex inside its own process, so there a second copy would also be
+        /// told it is the first. A lock on a file named after the product is seen by every
+        /// process: a copy that cannot take it is the second one.
+        /// </summary>
+        private static FileStream RunLock(ref bool isRuning)
+        {
+            FileStream fs = new FileStream(Path.Combine(Path.GetTempPath(), Application.ProductName + ".lock"), FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite);
+            try
+            {
+                fs.Lock(0, 1);
+            }
+            catch (IOException)
+            {
+                isRuning = false;
+            }
+            return fs;
         }
 
         private static void InitXiTong()
