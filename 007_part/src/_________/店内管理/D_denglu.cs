@@ -51,6 +51,8 @@ namespace 洗衣收银软件普及版.店内管理
                 Comment.iszhuceban = Comment.StrSoftName == "注册版";
                 Frm_Main.CommonMain = new Frm_Main();
                 Frm_Main.CommonMain.Show();
+                // 主窗口的提示信息：店内衣物、会员提醒、留言、生产预警
+                Frm_Main.CommonMain.Load_shengchanyujing();
                 return;
             }
             // 交班：主窗口留着，换成新店员的信息和权限
@@ -72,6 +74,7 @@ namespace 洗衣收银软件普及版.店内管理
                     }
                 }
             }
+            main.Load_liuyan();
             main.Activate();
         }
 
