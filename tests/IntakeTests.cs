@@ -15,16 +15,18 @@ namespace Tests
     /// <summary>
     /// Garment intake and checkout (衣物管理.Y_gukexiyi) through the form's own handlers, on a database
     /// made from the schema: garments, hooks, attributes and a member seeded by SQL, the customer's
-    /// dialogs answered (walk-in registration, the program's message form, the card password keypad).
+    /// dialogs answered (walk-in registration, the card password keypad; message boxes by Shop).
     /// </summary>
     public class IntakeTests : IDisposable
     {
         private const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
         private static readonly string Here = AppDomain.CurrentDomain.BaseDirectory;
+        private static readonly string PrintSetting = Path.Combine(Application.StartupPath, "SetHardware.ini");
 
         private readonly Timer dialogs = new Timer { Interval = 100 };
         private readonly Timer keypad = new Timer { Interval = 100 };
         private readonly HashSet<Form> keyed = new HashSet<Form>();
+        private readonly string[] before = { Frm_Main.yuangong_bianhao, Frm_Main.yuangong_name, Frm_Main.quanxian, Comment.DayinSet };
         private string pin = "123";
         private Y_gukexiyi form;
 
@@ -44,7 +46,7 @@ namespace Tests
                 DbHelperOleDb.ExecuteSql(sql);
             }
             // The print setting: PrintMode 1 prints through the report templates, not the driverless POS printer.
-            File.WriteAllText(Path.Combine(Application.StartupPath, "SetHardware.ini"), "[Print]\nPrintMode=1\n");
+            File.WriteAllText(PrintSetting, "[Print]\nPrintMode=1\n");
             File.Delete(Path.Combine(Here, "FastReportPrint.txt"));
             File.Delete(Path.Combine(Here, "CrystalPrint.txt"));
             // What the login and the main window set before the intake screen opens.
@@ -55,11 +57,7 @@ namespace Tests
 
             dialogs.Tick += delegate
             {
-                foreach (Form o in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    if (o is 洗衣收银软件普及版.顾客管理.FrmSanKeInfo) Call(o, "btnOK_Click", null);
-                    if (o is FrmTiShi) { Shop.Boxes.Add(((FrmTiShi)o).ValueData); Call(o, "btnOK_Click", null); }
-                }
+                foreach (Form o in Application.OpenForms.OfType<洗衣收银软件普及版.顾客管理.FrmSanKeInfo>().ToList()) Call(o, "btnOK_Click", null);
             };
             keypad.Tick += delegate
             {
@@ -80,6 +78,11 @@ namespace Tests
             dialogs.Dispose();
             keypad.Dispose();
             if (form != null && !form.IsDisposed) form.Close();
+            File.Delete(PrintSetting);
+            Frm_Main.yuangong_bianhao = before[0];
+            Frm_Main.yuangong_name = before[1];
+            Frm_Main.quanxian = before[2];
+            Comment.DayinSet = before[3];
         }
 
         private static void Call(object target, string method, object sender, EventArgs e = null)
