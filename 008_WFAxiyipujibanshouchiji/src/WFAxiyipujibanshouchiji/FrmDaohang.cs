@@ -47,6 +47,7 @@ namespace WFAxiyipujibanshouchiji
         private void btnxiyi_Click(object sender, EventArgs e)
         {
             洗衣收银软件普及版.Frm_Main.dianming = Properties.Settings.Default.dianming; // the shop name that intake stores and prints
+            洗衣收银软件普及版.Comment.DayinSet = ""; // ticket layout: the main program's setting, never set in this edition (its default, empty: 76 mm)
             Y_gukexiyi frm = new Y_gukexiyi();
             frm.ShowDialog();
         }
