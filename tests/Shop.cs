@@ -19,13 +19,24 @@ namespace Tests
     {
         private const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public;
 
-        /// <summary>Texts of the message boxes shown since the last Reset.</summary>
+        /// <summary>Texts of the message boxes (and the program's own, FrmTiShi) shown since the last Reset.</summary>
         public static readonly List<string> Boxes = new List<string>();
 
         /// <summary>How the next message boxes are answered, in order; then OK.</summary>
         public static readonly Queue<DialogResult> Answers = new Queue<DialogResult>();
 
         private static Timer boxTimer;
+
+        static Shop()
+        {
+            // Mono, in a second AppDomain such as xunit's: System.Web's first use (a SOAP proxy, e.g.
+            // the network edition's AppService) swaps ConfigurationManager over to web.config, and
+            // AppSettings comes back empty. The swap is made here once and undone.
+            FieldInfo system = typeof(System.Configuration.ConfigurationManager).GetField("configSystem", BindingFlags.Static | BindingFlags.NonPublic);
+            object own = system == null ? null : system.GetValue(null);
+            Type.GetType("System.Web.HttpRuntime, System.Web, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a").GetProperty("AppDomainAppPath").GetValue(null, null);
+            if (system != null) system.SetValue(null, own);
+        }
 
         /// <summary>Deletes the shop database, so that the next connection makes it anew from the schema.</summary>
         public static void Reset()
@@ -45,9 +56,9 @@ namespace Tests
         {
             foreach (Form f in new List<Form>(OpenForms()))
             {
-                if (f.GetType().Name != "MessageBoxForm") continue;
+                if (f.GetType().Name != "MessageBoxForm" && !(f is 洗衣收银软件普及版.FrmTiShi)) continue;
                 FieldInfo text = f.GetType().GetField("msgbox_text", Any);
-                Boxes.Add(text == null ? f.Text : (string)text.GetValue(f));
+                Boxes.Add(f is 洗衣收银软件普及版.FrmTiShi ? ((洗衣收银软件普及版.FrmTiShi)f).ValueData : text == null ? f.Text : (string)text.GetValue(f));
                 f.DialogResult = Answers.Count > 0 ? Answers.Dequeue() : DialogResult.OK;
                 f.Close();
             }
