@@ -78,14 +78,20 @@ namespace WFAxiyipujibanshouchiji
                 return;
             }
 
-            SaveFileDialog sfd = new SaveFileDialog();
-            sfd.Filter = "导出文件(*.xml)|*.xml";
-            sfd.FileName = "shouyi" + dtpriqi.Value.ToString("yyyyMMdd") + ".xml";
-            if (sfd.ShowDialog() != DialogResult.OK)
-                return;
+            // The dialog is disposed here: under Mono a dialog left to the finalizer lays out this
+            // form again after it is gone and ends the program with an error on exit.
+            string file;
+            using (SaveFileDialog sfd = new SaveFileDialog())
+            {
+                sfd.Filter = "导出文件(*.xml)|*.xml";
+                sfd.FileName = "shouyi" + dtpriqi.Value.ToString("yyyyMMdd") + ".xml";
+                if (sfd.ShowDialog() != DialogResult.OK)
+                    return;
+                file = sfd.FileName;
+            }
             try
             {
-                if (bll.Daochu(string.Join(",", ids.ToArray()), string.Join(",", huiyuanids.ToArray()), sfd.FileName))
+                if (bll.Daochu(string.Join(",", ids.ToArray()), string.Join(",", huiyuanids.ToArray()), file))
                     MessageBox.Show("导出成功！");
                 else
                     MessageBox.Show("没有可导出的记录！");
@@ -99,6 +105,16 @@ namespace WFAxiyipujibanshouchiji
         private void btnexit_Click(object sender, EventArgs e)
         {
             this.Close();
+        }
+
+        /// <summary>
+        /// Shown once and then disposed: under Mono a form left to the finalizer is laid out again
+        /// at exit, after its fonts are gone, and the program ends with an error.
+        /// </summary>
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            base.OnFormClosed(e);
+            Dispose();
         }
     }
 }

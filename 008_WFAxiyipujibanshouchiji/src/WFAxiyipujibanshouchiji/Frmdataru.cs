@@ -23,21 +23,25 @@ namespace WFAxiyipujibanshouchiji
 
         private void btnxuanze_Click(object sender, EventArgs e)
         {
-            OpenFileDialog ofd = new OpenFileDialog();
-            ofd.Filter = "导出文件(*.xml)|*.xml";
-            if (ofd.ShowDialog() != DialogResult.OK)
-                return;
+            string file;
+            using (OpenFileDialog ofd = new OpenFileDialog())
+            {
+                ofd.Filter = "导出文件(*.xml)|*.xml";
+                if (ofd.ShowDialog() != DialogResult.OK)
+                    return;
+                file = ofd.FileName;
+            }
             try
             {
                 DataSet du = new DataSet();
-                du.ReadXml(ofd.FileName, XmlReadMode.ReadSchema);
+                du.ReadXml(file, XmlReadMode.ReadSchema);
                 if (!du.Tables.Contains("t_shouyi_kaidan"))
                 {
                     MessageBox.Show("不是导出的数据文件！");
                     return;
                 }
                 ds = du;
-                txtwenjian.Text = ofd.FileName;
+                txtwenjian.Text = file;
                 dgvdaoru.DataSource = ds.Tables["t_shouyi_kaidan"];
                 lblshu.Text = "共 " + ds.Tables["t_shouyi_kaidan"].Rows.Count + " 条";
             }
