@@ -1638,6 +1638,8 @@ namespace 洗衣收银软件普及版.衣物管理
       this.dgv_shouyilist.BackgroundColor = Color.White;
       this.dgv_shouyilist.ColumnHeadersHeight = 28;
       this.dgv_shouyilist.Columns.AddRange((DataGridViewColumn) this.idDataGridViewTextBoxColumn, (DataGridViewColumn) this.MianX, (DataGridViewColumn) this.coldel, (DataGridViewColumn) this.col_dingjia, (DataGridViewColumn) this.ywnameDataGridViewTextBoxColumn, (DataGridViewColumn) this.yw_fuwu, (DataGridViewColumn) this.ywyanseDataGridViewTextBoxColumn, (DataGridViewColumn) this.ywpinpaiDataGridViewTextBoxColumn, (DataGridViewColumn) this.yw_zhuangtai, (DataGridViewColumn) this.ywtezhengDataGridViewTextBoxColumn, (DataGridViewColumn) this.yw_fujian, (DataGridViewColumn) this.gtb_jiage, (DataGridViewColumn) this.yiwujianshu, (DataGridViewColumn) this.quyu, (DataGridViewColumn) this.yijiahao, (DataGridViewColumn) this.huiyuanidDataGridViewTextBoxColumn, (DataGridViewColumn) this.shifousongxiDataGridViewTextBoxColumn, (DataGridViewColumn) this.colyw_dalei, (DataGridViewColumn) this.col_zhekou, (DataGridViewColumn) this.tmh);
+      this.ds_shouyi.EndInit();
+      this.dt_shouyi.EndInit();
       this.dgv_shouyilist.DataMember = "yw_name";
       this.dgv_shouyilist.DataSource = (object) this.ds_shouyi;
       this.dgv_shouyilist.EditMode = DataGridViewEditMode.EditOnEnter;
@@ -1658,6 +1660,10 @@ namespace 洗衣收银软件普及版.衣物管理
       this.dgv_shouyilist.ColumnWidthChanged += new DataGridViewColumnEventHandler(this.dgv_shouyilist_ColumnWidthChanged);
       this.dgv_shouyilist.CurrentCellChanged += new EventHandler(this.dgv_shouyilist_CurrentCellChanged);
       this.dgv_shouyilist.DataBindingComplete += new DataGridViewBindingCompleteEventHandler(this.dgv_shouyilist_DataBindingComplete);
+      // Mono's grid, unlike .NET's, neither raises DataBindingComplete after each change of its list nor
+      // refreshes the cell being edited when its row changes; the table's own events do both.
+      this.dt_shouyi.RowChanged += (s, e) => { if (this.dgv_shouyilist.IsCurrentCellInEditMode) this.dgv_shouyilist.RefreshEdit(); this.dgv_shouyilist_DataBindingComplete(this.dgv_shouyilist, null); };
+      this.dt_shouyi.RowDeleted += (s, e) => this.dgv_shouyilist_DataBindingComplete(this.dgv_shouyilist, null);
       this.dgv_shouyilist.Scroll += new ScrollEventHandler(this.dgv_shouyilist_Scroll);
       this.dgv_shouyilist.SelectionChanged += new EventHandler(this.dgv_shouyilist_SelectionChanged);
       this.dgv_shouyilist.MouseLeave += new EventHandler(this.dgv_shouyilist_MouseLeave);
@@ -1826,8 +1832,6 @@ namespace 洗衣收银软件普及版.衣物管理
       this.tabpag_shepin.ResumeLayout(false);
       this.tabpag_shepin.PerformLayout();
       this.numshepin_shishou.EndInit();
-      this.ds_shouyi.EndInit();
-      this.dt_shouyi.EndInit();
       this.splitContainer1.Panel1.ResumeLayout(false);
       this.splitContainer1.Panel2.ResumeLayout(false);
       this.splitContainer1.ResumeLayout(false);
