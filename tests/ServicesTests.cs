@@ -38,20 +38,8 @@ namespace Tests
 
         private static void RunOnWindow(string method)
         {
-            // A web-service proxy makes Mono's System.Web take over the configuration, which in the
-            // test runner then reads the runner's own file instead of this assembly's: the WCF
-            // endpoints would be gone for the tests that follow. The configuration is handed back.
-            FieldInfo system = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static);
-            object before = system.GetValue(null);
-            try
-            {
-                object window = FormatterServices.GetUninitializedObject(typeof(洗衣收银软件普及版.Frm_Main));
-                typeof(洗衣收银软件普及版.Frm_Main).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(window, new object[] { null });
-            }
-            finally
-            {
-                system.SetValue(null, before);
-            }
+            object window = FormatterServices.GetUninitializedObject(typeof(洗衣收银软件普及版.Frm_Main));
+            typeof(洗衣收银软件普及版.Frm_Main).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(window, new object[] { null });
         }
 
         private static string Field(string sql)
