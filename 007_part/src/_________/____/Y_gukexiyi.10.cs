@@ -7,7 +7,8 @@ using System.Windows.Forms;
 namespace 洗衣收银软件普及版.衣物管理
 {
     // Copies of the methods that 007's pieces call and that only the handheld edition's copy of
-    // this form holds (008_WFAxiyipujibanshouchiji/src/_________/____/Y_gukexiyi.4.cs and .5.cs).
+    // this form holds (008_WFAxiyipujibanshouchiji/src/_________/____/Y_gukexiyi.4.cs and .5.cs). The
+    // highlight reads this form's grid columns (DatagridRow), which stand one further right than 008's.
     public partial class Y_gukexiyi : Form
     {
         private void ShuXing_Load()
@@ -22,31 +23,31 @@ namespace 洗衣收银软件普及版.衣物管理
             {
                 column_shuxingname = "yanse";
                 dsTemp = YanSeHuanCun;
-                index = 5;
+                index = (int)DatagridRow.颜色;
             }
             else if (yiwu_shuxing == "品牌")
             {
                 column_shuxingname = "pinpai";
                 dsTemp = PinPaiHuanCun;
-                index = 6;
+                index = (int)DatagridRow.品牌;
             }
             else if (yiwu_shuxing == "附件")
             {
                 column_shuxingname = "fujian";
                 dsTemp = FuJianHuanCun;
-                index = 9;
+                index = (int)DatagridRow.附件;
             }
             else if (yiwu_shuxing == "特征")
             {
                 column_shuxingname = "tezheng";
                 dsTemp = TeZhengHuanCun;
-                index = 8;
+                index = (int)DatagridRow.特征;
             }
             else if (yiwu_shuxing == "瑕疵")
             {
                 column_shuxingname = "zhuangtai";
                 dsTemp = XiaCiHuanCun;
-                index = 7;
+                index = (int)DatagridRow.瑕疵;
             }
            
             if (yiwu_shuxing == "服务")
@@ -60,7 +61,7 @@ namespace 洗衣收银软件普及版.衣物管理
                 {
                     ds = FuWuHuanCun;
                 }
-                 index = 4;
+                 index = 5;
             }
             else
             {
@@ -140,33 +141,33 @@ namespace 洗衣收银软件普及版.衣物管理
             if (yiwu_shuxing == "颜色")
             {
                 column_shuxingname = "yanse";
-                index = 5;
+                index = (int)DatagridRow.颜色;
             }
             else if (yiwu_shuxing == "品牌")
             {
                 column_shuxingname = "pinpai";
-                index = 6;
+                index = (int)DatagridRow.品牌;
             }
             else if (yiwu_shuxing == "附件")
             {
                 column_shuxingname = "fujian";
-                index = 9;
+                index = (int)DatagridRow.附件;
             }
             else if (yiwu_shuxing == "特征")
             {
                 column_shuxingname = "tezheng";
-                index = 8;
+                index = (int)DatagridRow.特征;
             }
             else if (yiwu_shuxing == "瑕疵")
             {
                 column_shuxingname = "zhuangtai";
-                index = 7;
+                index = (int)DatagridRow.瑕疵;
             }
             if (yiwu_shuxing == "服务")
             {
                 this.plFuWu.Visible = true;
                 ds = this.local_class.p_dataset("select  fuwu_name from t_fuwuxiangmu ", "t_fuwuxiangmu");
-                index = 4;
+                index = 5;
             }
             else
             {
