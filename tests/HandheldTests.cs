@@ -71,9 +71,10 @@ namespace Tests
             }
             Assert.Equal(new[] { "导出成功！" }, Shop.Boxes);
 
-            // another machine, where another customer came first
+            // another machine, where another customer came first, with a garment that this copy
+            // numbered as the first one did (barcode 100000, ticket 000001), a minute earlier
             Shop.Reset();
-            new ShouyiDal().GetHuiyuanId("李四", "13900000002");
+            Shouyi(new ShouyiDal().GetHuiyuanId("李四", "13900000002"), "裤子", "100000", DateTime.Now.AddMinutes(-1));
             using (var frm = new Daoru())
             {
                 frm.Show();
@@ -88,9 +89,9 @@ namespace Tests
 
             Assert.Equal(new[] { "导入成功 2 条！", "导入成功 0 条，已有的 2 条未导入！" }, Shop.Boxes);
             DataTable rows = new ShouyiBll().GetListby("");
-            Assert.Equal(new[] { "100000 西装 张三 13800000001", "100001 衬衫 张三 13800000001" },
+            Assert.Equal(new[] { "100000 裤子 李四 13900000002", "100000 西装 张三 13800000001", "100001 衬衫 张三 13800000001" },
                 rows.Rows.Cast<DataRow>().Select(r => r["tiaomahao"] + " " + r["yw_name"] + " " + r["Huiyuanname"] + " " + r["Huiyuanphone"]));
-            Assert.Equal(DateTime.Today, ((DateTime)new ShouyiBll().GetModelList("")[0].shouyi_shijian).Date);
+            Assert.Equal(DateTime.Today, ((DateTime)new ShouyiBll().GetModelList("")[1].shouyi_shijian).Date);
         }
 
         private static void Shouyi(int huiyuan, string yiwu, string tiaoma, DateTime shijian)

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Data;
 using System.IO;
 using System.Linq;
@@ -205,6 +206,41 @@ namespace Tests
             Assert.Equal("1", DbHelperOleDb.GetSingle("select xiaofei_cishu from t_huiyuan_faka where huiyuan_kahao='8001'").ToString());
             Assert.Contains("HuiYuanKaHao=8001\tGuKeXuZhu=\tXianJin=0\tYinLian=0\tQuan=0\tKaNeiMoney=70", Printed("FastReportPrint.txt"));
             Assert.True(form.IsDisposed);
+        }
+
+        /// <summary>The price setting (FrmSetServerJiaGe, opened from the intake's 设置): a service's rate
+        /// is saved, and choosing that service prices the garment at that share of its list price.</summary>
+        [Fact]
+        public void ServiceRateSavedPricesTheGarment()
+        {
+            var settings = (ApplicationSettingsBase)typeof(Frm_Main).Assembly.GetType("洗衣收银软件普及版.Properties.Settings").GetProperty("Default").GetValue(null);
+            object rate = settings["水洗"];
+            try
+            {
+                using (var set = new WFAxiyipujibanshouchiji.FrmSetServerJiaGe())
+                {
+                    set.Show();
+                    Shop.Pump();
+                    DataGridView grid = Shop.Get<DataGridView>(set, "dataGridView1");
+                    grid.ClearSelection();
+                    grid.Rows[1].Selected = true;
+                    Shop.Get<NumericUpDown>(set, "numericUpDown1").Value = 80;
+                    Shop.Click(set, "btnOK_Click");
+                    Shop.Pump();
+                    Assert.Equal("水洗 80", grid.Rows[1].Cells[1].Value + " " + grid.Rows[1].Cells[2].Value);
+                }
+                Assert.Contains("保存成功！", Shop.Boxes);
+
+                Intake("西装");
+                Call(form, "button21_Click", Get<Button>("btnShuiXi"));
+                DataGridViewRow row = Get<DataGridView>("dgv_shouyilist").Rows[0];
+                Assert.Equal("水洗 16", row.Cells[5].Value + " " + Convert.ToDecimal(row.Cells[11].Value));
+            }
+            finally
+            {
+                settings["水洗"] = rate;
+                settings.Save();
+            }
         }
 
         [Fact]

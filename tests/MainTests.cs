@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -91,6 +92,41 @@ namespace Tests
             Assert.Equal(new[] { "会员密码" }, ShownItems("顾客管理"));
             Assert.Equal(new[] { "卡券验证" }, ShownItems("店内管理"));
             Assert.Equal("002", Frm_Main.yuangong_bianhao);
+
+            // the buttons too: 顾客取衣 (no tooltip of its own) is not among 002's permissions
+            Assert.Empty(Opened(() => Shop.Get<ToolStripButton>(Frm_Main.CommonMain, "tool_gukequyi").PerformClick()));
+            Assert.Contains("请查看是否有足够的权限", Shop.Boxes);
+        }
+
+        [Fact]
+        public void AMenuItemWhoseFormNoFileHoldsOpensNothingAndTheMenusGoOn()
+        {
+            LogIn("001", "123");
+            Assert.Equal(new[] { "C_yiwuguadian" }, Opened(() =>
+            {
+                Shop.Get<ToolStripMenuItem>(Frm_Main.CommonMain, "会员卡类设置ToolStripMenuItem").PerformClick();
+                Shop.Get<ToolStripMenuItem>(Frm_Main.CommonMain, "衣物挂点设置ToolStripMenuItem").PerformClick();
+            }));
+        }
+
+        /// <summary>The forms that the main window shows modally while it runs the action, each closed again.</summary>
+        private static List<string> Opened(Action action)
+        {
+            var opened = new List<string>();
+            using (var closer = new Timer { Interval = 200 })
+            {
+                closer.Tick += delegate
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Owner == Frm_Main.CommonMain).ToList())
+                    {
+                        opened.Add(f.GetType().Name);
+                        f.Close();
+                    }
+                };
+                closer.Start();
+                action();
+            }
+            return opened;
         }
 
         [Fact]

@@ -35,10 +35,10 @@ namespace Tests
         [InlineData("rb_kahao", "tb_kahao", "8001", "654321", new string[0])]
         [InlineData("rb_dianhua", "tb_dianhua", "13800000001", "654321", new string[0])]
         [InlineData("rb_xingming", "tb_xingming", "王五", "222222", new string[0])]
-        // an unknown card shows no password (not even 无: the look-up gives null, not "")
-        [InlineData("rb_kahao", "tb_kahao", "9999", "", new string[0])]
-        // an RF card member: the card is read, and with no card on the reader no password is shown
-        [InlineData("rb_kahao", "tb_kahao", "8002", "", new[] { "请出示卡，将卡放在读卡器上！" })]
+        // an unknown card has no password: 无
+        [InlineData("rb_kahao", "tb_kahao", "9999", "无", new string[0])]
+        // an RF card member: the card is read, and with no card on the reader no password is found
+        [InlineData("rb_kahao", "tb_kahao", "8002", "无", new[] { "请出示卡，将卡放在读卡器上！" })]
         public void PasswordLookUp(string way, string box, string value, string password, string[] boxes)
         {
             using (var form = new G_huiyuanmima())

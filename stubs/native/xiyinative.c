@@ -3,8 +3,7 @@
  * under Mono on Linux. Each program's .exe.config maps the DLL names to this library with
  * <dllmap>. What it stands in for:
  *   kernel32     GetPrivateProfileString / WritePrivateProfileString: really read and write the INI
- *                file (Windows semantics; '\' in paths becomes '/'). CreateFile / DeviceIoControl /
- *                CloseHandle (hard-disk id): there is no \\.\PhysicalDriveN, so they fail.
+ *                file (Windows semantics; '\' in paths becomes '/').
  *   user32       keybd_event: types the key into the X display (XTest, loaded at run time).
  *                ReleaseCapture / SendMessage: there is no Win32 window to send to.
  *   wininet      InternetGetConnectedState: whether a non-loopback network interface is up.
@@ -13,7 +12,7 @@
  *   POSDLL.dll   receipt printer and cash drawer: no printer is attached, so POS_Open fails and
  *                every call answers as POSDLL does with no open port.
  *   dcrf32.dll   RF card reader: no reader is attached, so dc_init fails and every call on a
- *                reader handle answers with the reader error; a_hex / hex_a convert as they do.
+ *                reader handle answers with the reader error.
  * Strings arrive as UTF-8 (Mono's marshalling of CharSet.Ansi / default).
  */
 #define _GNU_SOURCE
@@ -280,12 +279,6 @@ done:
     return (int)result;
 }
 
-EXPORT int GetPrivateProfileStringA(const char *section, const char *key, const char *def,
-                                    char *buf, int size, const char *file)
-{
-    return GetPrivateProfileString(section, key, def, buf, size, file);
-}
-
 static void put(FILE *f, const char *s, size_t n, int *ok)
 {
     if (n && fwrite(s, 1, n, f) != n)
@@ -398,51 +391,6 @@ done:
     free(data);
     free(path);
     return ok;
-}
-
-EXPORT int64_t WritePrivateProfileStringA(const char *section, const char *key, const char *val,
-                                          const char *file)
-{
-    return WritePrivateProfileString(section, key, val, file);
-}
-
-/* ------------------------------------------------------------------------------------------ */
-/* kernel32: the hard-disk id. There is no \\.\PhysicalDriveN device to open.                   */
-/* ------------------------------------------------------------------------------------------ */
-
-#define ERROR_FILE_NOT_FOUND 2
-#define ERROR_INVALID_HANDLE 6
-
-EXPORT intptr_t CreateFile(const void *name, uint32_t access, uint32_t share, void *security,
-                           uint32_t disposition, uint32_t flags, intptr_t templ)
-{
-    errno = ERROR_FILE_NOT_FOUND; /* Mono takes GetLastWin32Error from errno */
-    return -1;                    /* INVALID_HANDLE_VALUE */
-}
-
-EXPORT intptr_t CreateFileA(const void *name, uint32_t access, uint32_t share, void *security,
-                            uint32_t disposition, uint32_t flags, intptr_t templ)
-{
-    return CreateFile(name, access, share, security, disposition, flags, templ);
-}
-
-EXPORT intptr_t CreateFileW(const void *name, uint32_t access, uint32_t share, void *security,
-                            uint32_t disposition, uint32_t flags, intptr_t templ)
-{
-    return CreateFile(name, access, share, security, disposition, flags, templ);
-}
-
-EXPORT int DeviceIoControl(intptr_t device, uint32_t code, void *in, uint32_t in_size, void *out,
-                           uint32_t out_size, uint32_t *returned, void *overlapped)
-{
-    errno = ERROR_INVALID_HANDLE;
-    return 0;
-}
-
-EXPORT int CloseHandle(intptr_t handle)
-{
-    errno = ERROR_INVALID_HANDLE;
-    return 0;
 }
 
 /* ------------------------------------------------------------------------------------------ */
@@ -678,9 +626,9 @@ EXPORT int com_send(const char *buf, int leng)
 /* POS_ERROR_INVALID_HANDLE, or FALSE where the function answers BOOL.                          */
 /* ------------------------------------------------------------------------------------------ */
 
-#define POS_FAIL 0x3ea
+#define ERROR_FILE_NOT_FOUND 2
+#define ERROR_INVALID_HANDLE 6
 #define POS_ERROR_INVALID_HANDLE 0x44d
-#define POS_ERROR_INVALID_PARAMETER 0x44e
 
 EXPORT int POS_Open(const char *port, int baud, int databits, int stopbits, int parity, int mode)
 {
@@ -689,45 +637,19 @@ EXPORT int POS_Open(const char *port, int baud, int databits, int stopbits, int 
 }
 
 EXPORT int POS_Close(void) { return POS_ERROR_INVALID_HANDLE; }
-EXPORT int POS_Reset(void) { return POS_ERROR_INVALID_HANDLE; }
-EXPORT int POS_KickOutDrawer(int id, int on, int off) { errno = ERROR_INVALID_HANDLE; return POS_ERROR_INVALID_HANDLE; }
 EXPORT int POS_CutPaper(int mode, int distance) { errno = ERROR_INVALID_HANDLE; return POS_ERROR_INVALID_HANDLE; }
 EXPORT int POS_SetRightSpacing(int distance) { errno = ERROR_INVALID_HANDLE; return POS_ERROR_INVALID_HANDLE; }
 EXPORT int POS_SetLineSpacing(int distance) { errno = ERROR_INVALID_HANDLE; return POS_ERROR_INVALID_HANDLE; }
 EXPORT int POS_FeedLine(void) { return POS_ERROR_INVALID_HANDLE; }
-EXPORT int POS_SetCharSetAndCodePage(int charset, int codepage) { return POS_ERROR_INVALID_HANDLE; }
 EXPORT int POS_SetMotionUnit(int horizontal, int vertical) { return POS_ERROR_INVALID_HANDLE; }
 EXPORT int POS_SetMode(int mode) { return POS_ERROR_INVALID_HANDLE; }
-EXPORT int POS_PreDownloadBmpToRAM(const char *path, int id) { return POS_ERROR_INVALID_HANDLE; }
 EXPORT int POS_PreDownloadBmpsToFlash(const char **paths, int count) { return POS_ERROR_INVALID_HANDLE; }
-EXPORT int POS_QueryStatus(char *status, int timeout) { return POS_ERROR_INVALID_HANDLE; }
-EXPORT int POS_RTQueryStatus(char *status) { return POS_ERROR_INVALID_HANDLE; }
-EXPORT int POS_S_SetAreaWidth(int width) { return POS_ERROR_INVALID_HANDLE; }
 EXPORT int POS_S_TextOut(const char *text, int x, int wtimes, int htimes, int font, int style) { return POS_ERROR_INVALID_HANDLE; }
-EXPORT int POS_S_DownloadAndPrintBmp(const char *path, int x, int mode) { return POS_ERROR_INVALID_HANDLE; }
-EXPORT int POS_S_PrintBmpInRAM(int id, int x, int mode) { return POS_ERROR_INVALID_HANDLE; }
 EXPORT int POS_S_PrintBmpInFlash(int id, int x, int mode) { return POS_ERROR_INVALID_HANDLE; }
 EXPORT int POS_S_SetBarcode(const char *info, int x, int type, int width, int height, int hrifont, int hripos, int bytes) { return POS_ERROR_INVALID_HANDLE; }
-EXPORT int POS_PL_SetArea(int x, int y, int width, int height, int direction) { return POS_ERROR_INVALID_HANDLE; }
-EXPORT int POS_PL_TextOut(const char *text, int x, int y, int wtimes, int htimes, int font, int style) { return POS_ERROR_INVALID_HANDLE; }
-EXPORT int POS_PL_DownloadAndPrintBmp(const char *path, int x, int y, int mode) { return POS_ERROR_INVALID_HANDLE; }
-EXPORT int POS_PL_PrintBmpInRAM(const char *path, int x, int y, int mode) { return POS_ERROR_INVALID_HANDLE; }
-EXPORT int POS_PL_SetBarcode(const char *info, int x, int y, int type, int width, int height, int hripos, int bytes) { return POS_ERROR_INVALID_HANDLE; }
-EXPORT int POS_PL_Clear(void) { return POS_ERROR_INVALID_HANDLE; }
-EXPORT int POS_PL_Print(void) { return POS_ERROR_INVALID_HANDLE; }
 EXPORT int POS_WriteFile(int port, const unsigned char *data, int count) { return POS_ERROR_INVALID_HANDLE; }
-/* The import names it OS_ReadFile. */
-EXPORT int OS_ReadFile(int port, int data, int count, int timeout) { return POS_ERROR_INVALID_HANDLE; }
-/* Only handles that POS_Open gave out are valid, and it gives out none. */
-EXPORT int POS_SetHandle(int handle) { return POS_ERROR_INVALID_HANDLE; }
-/* The import passes the two ints by value, not their addresses, so there is nowhere to write. */
-EXPORT int POS_GetVersionInfo(int major, int minor) { return POS_ERROR_INVALID_PARAMETER; }
 EXPORT int POS_StartDoc(void) { return 0; }
 EXPORT int POS_EndDoc(void) { return 0; }
-/* A network printer: none answers. */
-EXPORT int POS_NETQueryStatus(const char *address, char *status) { return POS_FAIL; }
-EXPORT int POS_BeginSaveFile(const char *file, int to_printer) { return 0; }
-EXPORT int POS_EndSaveFile(void) { return 0; }
 
 /* ------------------------------------------------------------------------------------------ */
 /* dcrf32.dll: RF (Mifare) card reader. No reader is attached: dc_init returns a negative       */
@@ -739,67 +661,10 @@ EXPORT int POS_EndSaveFile(void) { return 0; }
 EXPORT int dc_init(short port, int baud) { return DC_NO_READER; }
 EXPORT short dc_exit(int icdev) { return DC_NO_READER; }
 EXPORT short dc_reset(int icdev, uint32_t msec) { return DC_NO_READER; }
-EXPORT short dc_request(int icdev, char mode, uint32_t *tagtype) { return DC_NO_READER; }
 EXPORT short dc_card(int icdev, char mode, uint64_t *snr) { return DC_NO_READER; }
-EXPORT short dc_halt(int icdev) { return DC_NO_READER; }
-EXPORT short dc_anticoll(int icdev, char bcnt, uint64_t *snr) { return DC_NO_READER; }
 EXPORT short dc_beep(int icdev, uint32_t msec) { return DC_NO_READER; }
 EXPORT short dc_authentication(int icdev, int mode, int secnr) { return DC_NO_READER; }
-EXPORT short dc_changeb3(int icdev, int secnr, const unsigned char *keya, int b0, int b1, int b2,
-                         int b3, int bk, const unsigned char *keyb) { return DC_NO_READER; }
 EXPORT short dc_load_key(int icdev, int mode, int secnr, const unsigned char *key) { return DC_NO_READER; }
-EXPORT short dc_load_key_hex(int icdev, int mode, int secnr, const char *key) { return DC_NO_READER; }
 EXPORT short dc_write(int icdev, int adr, const void *data) { return DC_NO_READER; }
 EXPORT short dc_write_hex(int icdev, int adr, const char *data) { return DC_NO_READER; }
 EXPORT short dc_read(int icdev, int adr, void *data) { return DC_NO_READER; }
-EXPORT short dc_read_hex(int icdev, int adr, char *data) { return DC_NO_READER; }
-
-static int hex_digit(char c)
-{
-    if (c >= '0' && c <= '9') return c - '0';
-    if (c >= 'a' && c <= 'f') return c - 'a' + 10;
-    if (c >= 'A' && c <= 'F') return c - 'A' + 10;
-    return -1;
-}
-
-/*
- * a_hex: len hex digits of old become len/2 bytes. The import declares the result `ref string`,
- * so it arrives as a char** and gets a new (malloc'd, NUL-terminated) buffer. 0 on success.
- */
-EXPORT int a_hex(const char *old, char **result, short len)
-{
-    char *out;
-    int i, hi, lo;
-    if (!old || !result || len < 0 || (size_t)len > strlen(old))
-        return -1;
-    out = malloc((size_t)len / 2 + 1);
-    for (i = 0; i + 1 < len; i += 2) {
-        hi = hex_digit(old[i]);
-        lo = hex_digit(old[i + 1]);
-        if (hi < 0 || lo < 0) {
-            free(out);
-            return -1;
-        }
-        out[i / 2] = (char)(hi << 4 | lo);
-    }
-    out[len / 2] = 0;
-    *result = out;
-    return 0;
-}
-
-/* hex_a: len bytes of *old become 2*len upper-case hex digits, in a new buffer as above. */
-EXPORT void hex_a(char **old, char **result, int len)
-{
-    static const char digits[] = "0123456789ABCDEF";
-    char *out;
-    int i;
-    if (!old || !*old || !result || len < 0 || (size_t)len > strlen(*old))
-        return;
-    out = malloc((size_t)len * 2 + 1);
-    for (i = 0; i < len; i++) {
-        out[2 * i] = digits[((unsigned char)(*old)[i]) >> 4];
-        out[2 * i + 1] = digits[((unsigned char)(*old)[i]) & 15];
-    }
-    out[2 * len] = 0;
-    *result = out;
-}

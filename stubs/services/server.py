@@ -13,9 +13,9 @@ Serves only the operations the programs call, keeps what it is sent and answers 
   SMS HTTP gateway: GET /hy/?uid=&auth=&mobile=&msg=&expid= (send), GET /hy/m?uid=&auth= (balance)
   Test control: POST /_seed {collection: [rows]} replaces those collections, POST /_reset,
   GET /_state, GET /_received (every call, in order), POST /_stop.
-Usage: python3 server.py [PORT] [--state FILE]   (PORT 8731 by default, 0 = any free port)
+Usage: python3 server.py [PORT]   (PORT 8731 by default, 0 = any free port)
 """
-import argparse, datetime, decimal, hashlib, json, signal, sqlite3, threading
+import argparse, datetime, decimal, hashlib, json, sqlite3, threading
 import urllib.parse
 import xml.etree.ElementTree as ET
 from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
@@ -34,7 +34,6 @@ state = {}
 received = []
 db = sqlite3.connect(':memory:', check_same_thread=False)
 db.row_factory = sqlite3.Row
-state_file = None
 
 
 def reset():
@@ -62,12 +61,6 @@ def dump():
     d = dict(state)
     d['TB_StoreNotes'] = [dict(r) for r in db.execute('SELECT * FROM TB_StoreNotes')]
     return d
-
-
-def save():
-    if state_file:
-        with open(state_file, 'w', encoding='utf-8') as f:
-            json.dump(dump(), f, ensure_ascii=False, indent=1)
 
 
 def now():
@@ -325,8 +318,6 @@ for _op in ('Yiwusongxi', 'Quyi', 'Yiwutuikuai', 'Yiwuhoufukuai', 'Yiwufanxi', '
     OPS[_op] = yiwu_op(_op)
 for _op in ('XiaoFPush', 'ShouYPush', 'ChongZPush', 'TuiKPush', 'BuKPush', 'GuiSPush', 'QuZPush', 'QuYPush'):
     OPS[_op] = push(_op)
-MUTATING = set(OPS) - {'GetVip', 'Selkahao', 'SelvipBynameorkahao', 'Getvipbill', 'GetStoreInfo', 'GetStore',
-                       'GetUrl', 'Getlogin', 'Jihuo'}
 
 
 def soap(path, body):
@@ -346,8 +337,6 @@ def soap(path, body):
                     [] if n.endswith('[]') else value(e))
     received.append({'path': path, 'op': op, 'args': dict(zip(bare, args))})
     parts = handler(args)
-    if op in MUTATING:
-        save()
     ns = op_el.tag[1:].split('}')[0] if op_el.tag.startswith('{') else TEMPURI
     inner = ''.join(ser(n, v, dc) for n, v in parts)
     return envelope('<%sResponse xmlns="%s">%s</%sResponse>' % (op, ns, inner, op))
@@ -370,7 +359,6 @@ def sms(path, q):
     acct['balance'] -= len(mobiles)
     for m in mobiles:
         state['sms_sent'].append({'uid': acct['uid'], 'mobile': m, 'msg': q['msg'], 'time': now()})
-    save()
     return '0'
 
 
@@ -402,10 +390,8 @@ class Handler(BaseHTTPRequestHandler):
             try:
                 if path == '/_seed':
                     seed(json.loads(body or b'{}'))
-                    save()
                 elif path == '/_reset':
                     reset()
-                    save()
                 elif path == '/_stop':
                     threading.Thread(target=self.server.shutdown).start()
                 else:
@@ -421,21 +407,11 @@ class Handler(BaseHTTPRequestHandler):
 
 
 def main():
-    global state_file
     ap = argparse.ArgumentParser(description='Local stand-in for the remote services.')
     ap.add_argument('port', nargs='?', type=int, default=8731)
-    ap.add_argument('--state', help='JSON file: loaded at start if present, written after each change')
     opts = ap.parse_args()
     reset()
-    state_file = opts.state
-    if state_file:
-        try:
-            with open(state_file, encoding='utf-8') as f:
-                seed(json.load(f))
-        except FileNotFoundError:
-            pass
     srv = ThreadingHTTPServer(('127.0.0.1', opts.port), Handler)
-    signal.signal(signal.SIGTERM, lambda *_: threading.Thread(target=srv.shutdown).start())
     print('listening on http://127.0.0.1:%d' % srv.server_address[1], flush=True)
     try:
         srv.serve_forever()

@@ -4,7 +4,6 @@ namespace Valnoria.VipSoft
     using CrystalDecisions.CrystalReports.Engine;
     using CrystalDecisions.ReportSource;
     using CrystalDecisions.Shared;
-    using System.ComponentModel;
 
     public class VipConsumptionReport : ReportClass
     {
@@ -42,51 +41,6 @@ namespace Valnoria.VipSoft
             }
             set
             {
-            }
-        }
-
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden), Browsable(false)]
-        public Section Section1
-        {
-            get
-            {
-                return base.ReportDefinition.Sections[0];
-            }
-        }
-
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden), Browsable(false)]
-        public Section Section2
-        {
-            get
-            {
-                return base.ReportDefinition.Sections[1];
-            }
-        }
-
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden), Browsable(false)]
-        public Section Section3
-        {
-            get
-            {
-                return base.ReportDefinition.Sections[2];
-            }
-        }
-
-        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public Section Section4
-        {
-            get
-            {
-                return base.ReportDefinition.Sections[3];
-            }
-        }
-
-        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public Section Section5
-        {
-            get
-            {
-                return base.ReportDefinition.Sections[4];
             }
         }
     }

@@ -386,9 +386,11 @@ namespace 洗衣收银软件普及版
                 ToolStripButton labtitle = (ToolStripButton)sender;
                 if (labtitle.Tag != null)
                 {
-                    // Permission is matched against the button's tooltip text. The button's Tag
-                    // holds the form's type name, relative to the root namespace.
-                    if (quanxian.IndexOf(labtitle.ToolTipText.Trim()) != -1)
+                    // Permission is matched against the button's tooltip text, which .NET gives as
+                    // the button's Text when none is set (Mono gives ""). The button's Tag holds the
+                    // form's type name, relative to the root namespace.
+                    string tip = labtitle.ToolTipText == "" ? labtitle.Text : labtitle.ToolTipText;
+                    if (quanxian.IndexOf(tip.Trim()) != -1)
                     {
                         string tag = (labtitle.Tag.ToString());
                         string long_frmname = ("洗衣收银软件普及版." + tag);
@@ -440,6 +442,7 @@ namespace 洗衣收银软件普及版
                     currentforms.Add(short_name, frmshow);
                 }
             }
+            if (frmshow == null) return;
             if (frmshow.WindowState != FormWindowState.Maximized)
             {
                 frmshow.WindowState = FormWindowState.Normal;

@@ -8,7 +8,8 @@ namespace WFAxiyipujibanshouchiji
     /// <summary>
     /// 数据导入: reads a file written by 数据导出 (Maticsoft.BLL.t_shouyi_kaidan.Daochu) and adds
     /// its intake records; the customers come along by name and phone. A record whose barcode
-    /// (tiaomahao) is already here is not added again.
+    /// (tiaomahao), ticket number (piaodanhao) and intake time are already here is not added again:
+    /// every copy numbers its barcodes from the same start.
     /// Written for the build: the form that FrmDaohang's 导入 button opens was missing.
     /// </summary>
     public partial class Frmdataru : Form
@@ -69,14 +70,14 @@ namespace WFAxiyipujibanshouchiji
                         huiyuan[row["huiyuan_id"].ToString()] = dal.GetHuiyuanId(row["huiyuan_xingming"].ToString(), row["huiyuan_shouji"].ToString());
                 }
 
-                List<string> tiaomahao = new List<string>();
-                foreach (DataRow row in bll.GetList("").Tables[0].Rows)
-                    tiaomahao.Add(row["tiaomahao"].ToString());
+                HashSet<string> yiyoude = new HashSet<string>();
+                foreach (Maticsoft.Model.t_shouyi_kaidan row in bll.DataTableToList(bll.GetList("").Tables[0]))
+                    yiyoude.Add(Jilu(row));
 
                 int daoru = 0, yiyou = 0;
                 foreach (Maticsoft.Model.t_shouyi_kaidan model in bll.DataTableToList(ds.Tables["t_shouyi_kaidan"]))
                 {
-                    if (!string.IsNullOrEmpty(model.tiaomahao) && tiaomahao.Contains(model.tiaomahao))
+                    if (!string.IsNullOrEmpty(model.tiaomahao) && yiyoude.Contains(Jilu(model)))
                     {
                         yiyou++;
                         continue;
@@ -87,7 +88,7 @@ namespace WFAxiyipujibanshouchiji
                     if (bll.Add(model) != "")
                     {
                         daoru++;
-                        tiaomahao.Add(model.tiaomahao);
+                        yiyoude.Add(Jilu(model));
                     }
                 }
                 MessageBox.Show("导入成功 " + daoru + " 条" + (yiyou > 0 ? "，已有的 " + yiyou + " 条未导入" : "") + "！");
@@ -96,6 +97,11 @@ namespace WFAxiyipujibanshouchiji
             {
                 MessageBox.Show("导入失败：" + ex.Message);
             }
+        }
+
+        private static string Jilu(Maticsoft.Model.t_shouyi_kaidan model)
+        {
+            return model.tiaomahao + "|" + model.piaodanhao + "|" + (model.shouyi_shijian.HasValue ? model.shouyi_shijian.Value.ToString("yyyy-MM-dd HH:mm:ss") : "");
         }
 
         private void btnexit_Click(object sender, EventArgs e)

@@ -52,7 +52,11 @@ namespace 洗衣收银软件普及版.DAL
 
         public bool DeleteList(string IDlist)
         {
-            return DbHelperOleDb.ExecuteSql("delete from t_vipbill where ID in (" + IDlist + ")") > 0;
+            string[] ids = IDlist.Split(',');
+            OleDbParameter[] ps = new OleDbParameter[ids.Length];
+            for (int i = 0; i < ids.Length; i++)
+                ps[i] = new OleDbParameter("@ID" + i, int.Parse(ids[i].Trim()));
+            return DbHelperOleDb.ExecuteSql("delete from t_vipbill where ID in (" + string.Join(",", Array.ConvertAll(ps, p => p.ParameterName)) + ")", ps) > 0;
         }
 
         public t_vipbill GetModel(int ID)

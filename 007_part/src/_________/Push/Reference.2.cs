@@ -872,22 +872,6 @@ namespace 洗衣收银软件普及版.Push {
         public WeChatPushClient() {
         }
         
-        public WeChatPushClient(string endpointConfigurationName) : 
-                base(endpointConfigurationName) {
-        }
-        
-        public WeChatPushClient(string endpointConfigurationName, string remoteAddress) : 
-                base(endpointConfigurationName, remoteAddress) {
-        }
-        
-        public WeChatPushClient(string endpointConfigurationName, System.ServiceModel.EndpointAddress remoteAddress) : 
-                base(endpointConfigurationName, remoteAddress) {
-        }
-        
-        public WeChatPushClient(System.ServiceModel.Channels.Binding binding, System.ServiceModel.EndpointAddress remoteAddress) : 
-                base(binding, remoteAddress) {
-        }
-        
         public void XiaoFPush(洗衣收银软件普及版.Push.XiaoFMes message) {
             base.Channel.XiaoFPush(message);
         }

@@ -118,7 +118,7 @@ namespace 洗衣收银软件普及版.顾客管理
                 password = local.p_fieldvalue("select  huiyuan_mima from t_huiyuan_faka where huiyuan_kahao<>''  and  huiyuan_shouji='" + SqlText(tb_dianhua.Text) + "'", "t_huiyuan_faka", "huiyuan_mima"); 
             }
             
-            if (password == "")
+            if (password == "" || password == null)
             {
                 password = "无";
             }

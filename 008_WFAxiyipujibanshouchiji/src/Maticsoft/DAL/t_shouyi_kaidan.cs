@@ -1,14 +1,17 @@
+extern alias main;
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.OleDb;
 using System.Reflection;
+using Maticsoft.DBUtility;
+// The main program's OleDb stand-in, which its DbHelperOleDb takes.
+using OleDbParameter = main::System.Data.OleDb.OleDbParameter;
 namespace Maticsoft.DAL
 {
 	/// <summary>
 	/// 数据访问类:t_shouyi_kaidan (收衣记录; 历史记录 lishi = t_quzou_yiwu)
 	/// Written for the build: the data access class that Maticsoft.BLL.t_shouyi_kaidan calls was
-	/// missing. It works over the program's database (Config.connectionString of the main program),
+	/// missing. It works over the program's database through the main program's DbHelperOleDb,
 	/// values always as parameters.
 	/// </summary>
 	public class t_shouyi_kaidan
@@ -27,7 +30,7 @@ namespace Maticsoft.DAL
 		/// </summary>
 		public int GetMaxId()
 		{
-			object obj = GetSingle("select max(id) from t_shouyi_kaidan");
+			object obj = DbHelperOleDb.GetSingle("select max(id) from t_shouyi_kaidan");
 			return (obj == null ? 0 : Convert.ToInt32(obj)) + 1;
 		}
 
@@ -36,7 +39,7 @@ namespace Maticsoft.DAL
 		/// </summary>
 		public bool Exists(int id)
 		{
-			object obj = GetSingle("select count(1) from t_shouyi_kaidan where id=@id", new OleDbParameter("@id", id));
+			object obj = DbHelperOleDb.GetSingle("select count(1) from t_shouyi_kaidan where id=@id", new OleDbParameter("@id", id));
 			return obj != null && Convert.ToInt32(obj) > 0;
 		}
 
@@ -46,13 +49,10 @@ namespace Maticsoft.DAL
 		public string Add(Maticsoft.Model.t_shouyi_kaidan model)
 		{
 			string sql = "insert into t_shouyi_kaidan(" + string.Join(",", Lie) + ") values(@" + string.Join(",@", Lie) + ")";
-			return Lianjie(con =>
-			{
-				if (Execute(con, sql, Canshu(model)) == 0)
-					return "";
-				object obj = Single(con, "select max(id) from t_shouyi_kaidan");
-				return obj == null ? "" : obj.ToString();
-			});
+			if (DbHelperOleDb.ExecuteSql(sql, Canshu(model)) == 0)
+				return "";
+			object obj = DbHelperOleDb.GetSingle("select max(id) from t_shouyi_kaidan");
+			return obj == null ? "" : obj.ToString();
 		}
 
 		/// <summary>
@@ -62,7 +62,7 @@ namespace Maticsoft.DAL
 		{
 			List<OleDbParameter> ps = new List<OleDbParameter>(Canshu(model));
 			ps.Add(new OleDbParameter("@id", model.id));
-			return ExecuteSql("update t_shouyi_kaidan set " + string.Join(",", Array.ConvertAll(Lie, l => l + "=@" + l)) + " where id=@id", ps.ToArray()) > 0;
+			return DbHelperOleDb.ExecuteSql("update t_shouyi_kaidan set " + string.Join(",", Array.ConvertAll(Lie, l => l + "=@" + l)) + " where id=@id", ps.ToArray()) > 0;
 		}
 
 		/// <summary>
@@ -70,7 +70,7 @@ namespace Maticsoft.DAL
 		/// </summary>
 		public bool Delete(int id)
 		{
-			return ExecuteSql("delete from t_shouyi_kaidan where id=@id", new OleDbParameter("@id", id)) > 0;
+			return DbHelperOleDb.ExecuteSql("delete from t_shouyi_kaidan where id=@id", new OleDbParameter("@id", id)) > 0;
 		}
 
 		/// <summary>
@@ -84,7 +84,7 @@ namespace Maticsoft.DAL
 			if (ids == null && pdhs == null)
 				return false;
 			string where = ids == null ? "piaodanhao in (" + pdhs + ")" : pdhs == null ? "id in (" + ids + ")" : "id in (" + ids + ") or piaodanhao in (" + pdhs + ")";
-			return ExecuteSql("delete from t_shouyi_kaidan where " + where, ps.ToArray()) > 0;
+			return DbHelperOleDb.ExecuteSql("delete from t_shouyi_kaidan where " + where, ps.ToArray()) > 0;
 		}
 
 		/// <summary>
@@ -92,7 +92,7 @@ namespace Maticsoft.DAL
 		/// </summary>
 		public Maticsoft.Model.t_shouyi_kaidan GetModel(int id)
 		{
-			DataSet ds = Query("select * from t_shouyi_kaidan where id=@id", new OleDbParameter("@id", id));
+			DataSet ds = DbHelperOleDb.Query("select * from t_shouyi_kaidan where id=@id", new OleDbParameter("@id", id));
 			return ds.Tables[0].Rows.Count > 0 ? DataRowToModel(ds.Tables[0].Rows[0]) : null;
 		}
 
@@ -134,7 +134,7 @@ namespace Maticsoft.DAL
 		/// </summary>
 		public DataSet GetList(string strWhere)
 		{
-			return Query("select * from t_shouyi_kaidan" + Where(strWhere));
+			return DbHelperOleDb.Query("select * from t_shouyi_kaidan" + Where(strWhere));
 		}
 
 		/// <summary>
@@ -142,7 +142,7 @@ namespace Maticsoft.DAL
 		/// </summary>
 		public DataSet GetListlishi(string strWhere)
 		{
-			return Query("select * from t_quzou_yiwu" + Where(strWhere));
+			return DbHelperOleDb.Query("select * from t_quzou_yiwu" + Where(strWhere));
 		}
 
 		/// <summary>
@@ -163,7 +163,7 @@ namespace Maticsoft.DAL
 
 		private DataTable GetListby(string table, string strWhere)
 		{
-			return Query("select a.*, b.huiyuan_xingming as Huiyuanname, b.huiyuan_shouji as Huiyuanphone from " + table + " a left join t_huiyuan_faka b on a.huiyuan_id = b.huiyuan_id" + Where(strWhere) + " order by a.id").Tables[0];
+			return DbHelperOleDb.Query("select a.*, b.huiyuan_xingming as Huiyuanname, b.huiyuan_shouji as Huiyuanphone from " + table + " a left join t_huiyuan_faka b on a.huiyuan_id = b.huiyuan_id" + Where(strWhere) + " order by a.id").Tables[0];
 		}
 
 		/// <summary>
@@ -189,7 +189,7 @@ namespace Maticsoft.DAL
 			string inIds = InList("id", ids, true, ps);
 			if (inIds == null)
 				return false;
-			DataTable rows = Query("select * from " + table + " where id in (" + inIds + ") order by id", ps.ToArray()).Tables[0];
+			DataTable rows = DbHelperOleDb.Query("select * from " + table + " where id in (" + inIds + ") order by id", ps.ToArray()).Tables[0];
 			if (rows.Rows.Count == 0)
 				return false;
 
@@ -215,7 +215,7 @@ namespace Maticsoft.DAL
 			string inHuiyuan = InList("hy", huiyuanids, true, ps);
 			if (inHuiyuan != null)
 			{
-				foreach (DataRow row in Query("select huiyuan_id, huiyuan_xingming, huiyuan_shouji from t_huiyuan_faka where huiyuan_id in (" + inHuiyuan + ")", ps.ToArray()).Tables[0].Rows)
+				foreach (DataRow row in DbHelperOleDb.Query("select huiyuan_id, huiyuan_xingming, huiyuan_shouji from t_huiyuan_faka where huiyuan_id in (" + inHuiyuan + ")", ps.ToArray()).Tables[0].Rows)
 					huiyuan.Rows.Add(row["huiyuan_id"].ToString(), row["huiyuan_xingming"].ToString(), row["huiyuan_shouji"].ToString());
 			}
 			ds.WriteXml(filename, XmlWriteMode.WriteSchema);
@@ -228,16 +228,13 @@ namespace Maticsoft.DAL
 		/// </summary>
 		public int GetHuiyuanId(string xingming, string shouji)
 		{
-			return Lianjie(con =>
-			{
-				object obj = Single(con, "select huiyuan_id from t_huiyuan_faka where huiyuan_xingming=@xingming and huiyuan_shouji=@shouji", new OleDbParameter("@xingming", xingming), new OleDbParameter("@shouji", shouji));
-				if (obj != null)
-					return Convert.ToInt32(obj);
-				obj = Single(con, "select max(huiyuan_id) from t_huiyuan_faka");
-				int id = (obj == null ? 0 : Convert.ToInt32(obj)) + 1;
-				Execute(con, "insert into t_huiyuan_faka(huiyuan_id,huiyuan_xingming,huiyuan_shouji) values(@id,@xingming,@shouji)", new OleDbParameter("@id", id), new OleDbParameter("@xingming", xingming), new OleDbParameter("@shouji", shouji));
-				return id;
-			});
+			object obj = DbHelperOleDb.GetSingle("select huiyuan_id from t_huiyuan_faka where huiyuan_xingming=@xingming and huiyuan_shouji=@shouji", new OleDbParameter("@xingming", xingming), new OleDbParameter("@shouji", shouji));
+			if (obj != null)
+				return Convert.ToInt32(obj);
+			obj = DbHelperOleDb.GetSingle("select max(huiyuan_id) from t_huiyuan_faka");
+			int id = (obj == null ? 0 : Convert.ToInt32(obj)) + 1;
+			DbHelperOleDb.ExecuteSql("insert into t_huiyuan_faka(huiyuan_id,huiyuan_xingming,huiyuan_shouji) values(@id,@xingming,@shouji)", new OleDbParameter("@id", id), new OleDbParameter("@xingming", xingming), new OleDbParameter("@shouji", shouji));
+			return id;
 		}
 
 		/// <summary>
@@ -245,7 +242,7 @@ namespace Maticsoft.DAL
 		/// </summary>
 		public int GetRecordCount(string strWhere)
 		{
-			object obj = GetSingle("select count(1) from t_shouyi_kaidan" + Where(strWhere));
+			object obj = DbHelperOleDb.GetSingle("select count(1) from t_shouyi_kaidan" + Where(strWhere));
 			return obj == null ? 0 : Convert.ToInt32(obj);
 		}
 
@@ -254,7 +251,7 @@ namespace Maticsoft.DAL
 		/// </summary>
 		public DataSet GetListByPage(string strWhere, string orderby, int startIndex, int endIndex)
 		{
-			DataSet ds = Query("select * from t_shouyi_kaidan" + Where(strWhere) + " order by " + (string.IsNullOrEmpty(orderby) ? "id desc" : orderby));
+			DataSet ds = DbHelperOleDb.Query("select * from t_shouyi_kaidan" + Where(strWhere) + " order by " + (string.IsNullOrEmpty(orderby) ? "id desc" : orderby));
 			DataTable dt = ds.Tables[0];
 			for (int i = dt.Rows.Count; i >= 1; i--)
 			{
@@ -300,61 +297,6 @@ namespace Maticsoft.DAL
 			return names.Count == 0 ? null : string.Join(",", names.ToArray());
 		}
 
-		/// <summary>
-		/// Runs f on an open connection to the program's database and closes it again.
-		/// </summary>
-		private static T Lianjie<T>(Func<OleDbConnection, T> f)
-		{
-			OleDbConnection con = new OleDbConnection(洗衣收银软件普及版.Config.connectionString);
-			con.Open();
-			try
-			{
-				return f(con);
-			}
-			finally
-			{
-				con.Close();
-			}
-		}
-
-		private static OleDbCommand Command(OleDbConnection con, string sql, OleDbParameter[] ps)
-		{
-			OleDbCommand cmd = new OleDbCommand(sql, con);
-			foreach (OleDbParameter p in ps)
-				cmd.Parameters.Add(p);
-			return cmd;
-		}
-
-		private static int Execute(OleDbConnection con, string sql, params OleDbParameter[] ps)
-		{
-			return Command(con, sql, ps).ExecuteNonQuery();
-		}
-
-		private static object Single(OleDbConnection con, string sql, params OleDbParameter[] ps)
-		{
-			object obj = Command(con, sql, ps).ExecuteScalar();
-			return (obj == null || obj == DBNull.Value) ? null : obj;
-		}
-
-		private static int ExecuteSql(string sql, params OleDbParameter[] ps)
-		{
-			return Lianjie(con => Execute(con, sql, ps));
-		}
-
-		private static object GetSingle(string sql, params OleDbParameter[] ps)
-		{
-			return Lianjie(con => Single(con, sql, ps));
-		}
-
-		private static DataSet Query(string sql, params OleDbParameter[] ps)
-		{
-			return Lianjie(con =>
-			{
-				DataSet ds = new DataSet();
-				new OleDbDataAdapter(Command(con, sql, ps)).Fill(ds, "ds");
-				return ds;
-			});
-		}
 		#endregion
 	}
 }
