@@ -71,7 +71,7 @@ namespace WFAxiyipujibanshouchiji
                 }
 
                 HashSet<string> yiyoude = new HashSet<string>();
-                foreach (Maticsoft.Model.t_shouyi_kaidan row in bll.DataTableToList(bll.GetList("").Tables[0]))
+                foreach (Maticsoft.Model.t_shouyi_kaidan row in bll.GetModelList(""))
                     yiyoude.Add(Jilu(row));
 
                 int daoru = 0, yiyou = 0;
