@@ -149,12 +149,12 @@ namespace QuadaDor
             double qita = double.Parse(qita_czjje_suibian) + double.Parse(qita_xjje_suibian);
 
             ////店内收入
-            string shouru = local_class.p_fieldvalue("select sum(shouru_jine) as shouru_jine from  t_diannei_shouru where jilu_shijian>#" + dtimestart1 + "#", "t_diannei_shouru", "shouru_jine");
+            string shouru = local_class.p_fieldvalue("select sum(shouru_jine) as shouru_jine from  t_diannei_shouru where jilu_shijian between #" + dtimestart1 + "# and #" + dtimeend1 + "#", "t_diannei_shouru", "shouru_jine");
             if (shouru == null || shouru == "")
                 shouru = "0";
 
             ////店内支出
-            string zhichu = local_class.p_fieldvalue("select sum(zhichu_jine) as zhichu_jine from  t_diannei_zhichu where jilu_shijian>#" + dtimestart1 + "#", "t_diannei_zhichu", "zhichu_jine");
+            string zhichu = local_class.p_fieldvalue("select sum(zhichu_jine) as zhichu_jine from  t_diannei_zhichu where jilu_shijian between #" + dtimestart1 + "# and #" + dtimeend1 + "#", "t_diannei_zhichu", "zhichu_jine");
             if (zhichu == null || zhichu == "")
                 zhichu = "0";
 
@@ -196,10 +196,10 @@ namespace QuadaDor
             int ChongZhiXianJinInt = 0;
             int ChongZhiYinLianInt = 0;
             qicaimodel.bankajine = double.Parse(bankajine);
-            int.TryParse(BanKaXianJin, out BanKaXianJinInt);
-            int.TryParse(BanKaYinLian, out BanKaYinLianInt);
-            int.TryParse(ChongZhiXianJin, out ChongZhiXianJinInt);
-            int.TryParse(ChongZhiYinLian, out ChongZhiYinLianInt);
+            BanKaXianJinInt = ParseAmount(BanKaXianJin);
+            BanKaYinLianInt = ParseAmount(BanKaYinLian);
+            ChongZhiXianJinInt = ParseAmount(ChongZhiXianJin);
+            ChongZhiYinLianInt = ParseAmount(ChongZhiYinLian);
             qicaimodel.BanKaXianJin = BanKaXianJinInt;
             qicaimodel.BanKaYinLian = BanKaYinLianInt;
             qicaimodel.BillTime = dtimestart1;
@@ -228,10 +228,10 @@ namespace QuadaDor
             int QuYiYinLianInt_after = 0;
             int ShouyiYinLianInt_after = 0;
             int ShouyiYinQuanInt_after = 0;
-            int.TryParse(Quan_xjje_after, out QuYiQuanInt_after);
-            int.TryParse(qita_xjje_after, out QuYiYinLianInt_after);
-            int.TryParse(qita_xjje, out ShouyiYinLianInt_after);
-            int.TryParse(ShouyiYinQuan, out ShouyiYinQuanInt_after);
+            QuYiQuanInt_after = ParseAmount(Quan_xjje_after);
+            QuYiYinLianInt_after = ParseAmount(qita_xjje_after);
+            ShouyiYinLianInt_after = ParseAmount(qita_xjje);
+            ShouyiYinQuanInt_after = ParseAmount(ShouyiYinQuan);
 
             qicaimodel.QuYiQuan = QuYiQuanInt_after;
             qicaimodel.QuYiYinLian = QuYiYinLianInt_after;
@@ -252,6 +252,14 @@ namespace QuadaDor
             qicaimodel.yingyee = yingyee;
 
             return qicaimodel;
+        }
+
+        internal static int ParseAmount(string s)
+        {
+            double d;
+            if (!double.TryParse(s, out d))
+                return 0;
+            return (int)Math.Round(d, MidpointRounding.AwayFromZero);
         }
 
         private void Shangchuan()
