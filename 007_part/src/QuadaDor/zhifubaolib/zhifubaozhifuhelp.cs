@@ -57,6 +57,8 @@ namespace QuadaDor.zhifubaolib
                         if (queryResponse != null)
                         {
                             body = queryResponse.Body;
+                            suc = queryResponse.Code == "10000"
+                                && (queryResponse.TradeStatus == "TRADE_SUCCESS" || queryResponse.TradeStatus == "TRADE_FINISHED");
                         }
                         break;
                     case "40004":
@@ -184,7 +186,7 @@ namespace QuadaDor.zhifubaolib
 
             message = body;
 
-            if (message.ToUpper().Contains("SCCESS"))
+            if (message.ToUpper().Contains("TRADE_SUCCESS"))
             {
                 return true;
             }
