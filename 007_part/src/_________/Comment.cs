@@ -249,8 +249,7 @@ namespace 洗衣收银软件普及版
                 StringBuilder sb1 = new StringBuilder();
                 sb1.Append("店名：" + DcCardfei.vipShop + " 路名：" + DcCardfei.faka_luming + "\r\n");
                 sb1.Append("卡号：" + DcCardfei.vipCard + " 余额：" + DcCardfei.vipLeaveMoney + "\r\n");
-                // The issue-time line shows vipName, and vipName is also what TimeZhuanhuan parses
-                // below.
+                // The issue-time line shows vipName; TimeZhuanhuan below parses the passed fakatime.
                 sb1.Append("发卡时间：" + DcCardfei.vipName + "\r\n");
                 sb1.Append("本店无此卡记录，请与发卡店核实后请选择继续或退出!");
                 // Cancel is the default button, so pressing Enter refuses the unknown card.
@@ -277,7 +276,7 @@ namespace 洗衣收银软件普及版
                         // vipLeaveMoney goes in unquoted, so it must format as a plain number; the
                         // row is marked as issued by another shop.
                         new local_class().p_exen("insert into t_huiyuan_faka(huiyuan_id,huiyuan_xingming,huiyuan_shouji,huiyuan_kahao,ka_name,faka_shijian,ka_yue,kadazhelv,faka_leixing,jiezhi_shijian,fakayuan,dianming,luming,zengkuan_jine,shengri,shenfenzheng)" +
-                                              "values(" + id + ",'" + SqlText(DcCardfei.vipName.Trim()) + "','','" + SqlText(DcCardfei.vipCard.Trim()) + "','" + SqlText(DcCardfei.vipCardName) + "','" + TimeZhuanhuan(DcCardfei.vipName).ToString() + "'," +
+                                              "values(" + id + ",'" + SqlText(DcCardfei.vipName.Trim()) + "','','" + SqlText(DcCardfei.vipCard.Trim()) + "','" + SqlText(DcCardfei.vipCardName) + "','" + TimeZhuanhuan(fakatime).ToString() + "'," +
                                               "" + DcCardfei.vipLeaveMoney + ",'" + SqlText(DcCardfei.vipZhekou) + "','射频卡','无','" + SqlText(Frm_Main.yuangong_name) + "','" + SqlText(DcCardfei.vipShop) + "','" + SqlText(Frm_Main.luming) + "',0,'" + System.DateTime.Now.ToShortDateString() + "','外店')");
                     }
 
