@@ -99,7 +99,6 @@ namespace System.Data.OleDb
             int n = 0;
             sql = Regex.Replace(sql, @"@\w+|\?", _ => "@p" + n++);
             sql = Regex.Replace(sql, @"\bnow\b(\s*\(\s*\))?", "now()", I);
-            sql = Regex.Replace(sql, @"^\s*delete(?!\s+from\b)\s+", "delete from ", I);
             sql = Regex.Replace(sql, @"^\s*select\s+top\s+(\d+)\s+", m => { limit = " limit " + m.Groups[1].Value; return "select "; }, I);
             sql = ViewColumns(sql);
             sql = InsertSelectAll(sql, db);

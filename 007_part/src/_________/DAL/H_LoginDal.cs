@@ -86,7 +86,7 @@ namespace 洗衣收银软件普及版.DAL
         public int Delete(int id)
         {
 
-            string str = "delete H_Login   where ID=@ID";
+            string str = "delete from H_Login   where ID=@ID";
             OleDbParameter param = new OleDbParameter("@ID", id);
             return db2.ExecuteSql2(str, param);
         }

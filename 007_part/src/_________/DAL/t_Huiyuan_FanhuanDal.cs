@@ -185,7 +185,7 @@ namespace 洗衣收银软件普及版.DAL
         public int Delete(int id)
         {
 
-            string str = "delete t_Huiyuan_Fanhuan   where id=@id";
+            string str = "delete from t_Huiyuan_Fanhuan   where id=@id";
             OleDbParameter param = new OleDbParameter("@id", id);
             return db2.ExecuteSql2(str, param);
         }
