@@ -106,7 +106,7 @@ namespace 洗衣收银软件普及版.DAL
         public int Delete(int id)
         {
 
-            string str = "delete H_OldData   where ID=@ID";
+            string str = "delete from H_OldData   where ID=@ID";
             OleDbParameter param = new OleDbParameter("@ID", id);
             return db2.ExecuteSql2(str, param);
         }
