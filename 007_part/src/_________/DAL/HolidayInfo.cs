@@ -22,7 +22,7 @@ namespace 洗衣收银软件普及版.DAL
         {
             StringBuilder strSql=new StringBuilder();
             strSql.Append("select count(1) from HolidayInfo");
-            strSql.Append(" where ");
+            strSql.Append(" where 1=1 ");
             return DbHelperOleDb.Exists(strSql.ToString());
         }
 
