@@ -34,7 +34,7 @@ namespace 洗衣收银软件普及版
         /// <returns></returns>
         public byte[] Hex2ByteArr(string src)
         {
-            int len = src.Length / 3;
+            int len = src.Length / 2;
             byte[] ret = new byte[len];
             for (int i = 0; i < len; i++)
             {
@@ -150,7 +150,7 @@ namespace 洗衣收银软件普及版
                     Cls_IC4442.IC_ExitComm(ret);
                     return;
                 }
-                i = Cls_IC4442.IC_Read(ret, 41, 180, data);//先读数据通讯，如果不成功可以读出来错误信息
+                i = Cls_IC4442.IC_Read(ret, 41, 180, new byte[180]);//先读数据通讯，如果不成功可以读出来错误信息
                 if (i != 0)
                 {
                     local_class.info_message("读卡错误！");
@@ -391,7 +391,7 @@ namespace 洗衣收银软件普及版
                 return false;
             }
 
-            i = Cls_IC4442.IC_Read(ret, 41, 180, data);//先读数据通讯，如果不成功可以读出来错误信息
+            i = Cls_IC4442.IC_Read(ret, 41, 180, new byte[180]);//先读数据通讯，如果不成功可以读出来错误信息
             if (i != 0)
             {
                 local_class.info_message("读卡错误！");
@@ -553,7 +553,7 @@ namespace 洗衣收银软件普及版
                 return;
             }
 
-            i = Cls_IC4442.IC_Read(ret, 41, 180, data);//先读数据通讯，如果不成功可以读出来错误信息
+            i = Cls_IC4442.IC_Read(ret, 41, 180, new byte[180]);//先读数据通讯，如果不成功可以读出来错误信息
             if (i != 0)
             {
                 local_class.info_message("读卡错误！");
@@ -673,6 +673,8 @@ namespace 洗衣收银软件普及版
             if (i != 0)
             {
                 MessageBox.Show("不是SLE4442卡");
+                Cls_IC4442.IC_Down(ret);
+                Cls_IC4442.IC_ExitComm(ret);
                 return;
             }
 
@@ -684,6 +686,8 @@ namespace 洗衣收银软件普及版
             if (i == 1)
             {
                 MessageBox.Show("连接正确，但读写器内没有插卡！");
+                Cls_IC4442.IC_Down(ret);
+                Cls_IC4442.IC_ExitComm(ret);
                 return;
             }
 
