@@ -1381,6 +1381,7 @@ namespace 洗衣收银软件普及版
                                                     }
                                                 }
                                             }
+                                            if (st != 0) return false;
                                             st = dc_load_key(_icdev, 0, 1, key_s50);
                                             if (st == 0)
                                             {
@@ -1395,6 +1396,7 @@ namespace 洗衣收银软件普及版
                                                     }
                                                 }
                                             }
+                                            if (st != 0) return false;
 
                                             st = dc_load_key(_icdev, 0, 1, key_s50);
                                             if (st == 0)
@@ -1410,6 +1412,7 @@ namespace 洗衣收银软件普及版
                                                     }
                                                 }
                                             }
+                                            if (st != 0) return false;
 
                                             st = dc_load_key(_icdev, 0, 1, key_s50);
                                             if (st == 0)
@@ -1425,6 +1428,7 @@ namespace 洗衣收银软件普及版
                                                     }
                                                 }
                                             }
+                                            if (st != 0) return false;
 
                                             st = dc_load_key(_icdev, 0, 2, key_s50);
                                             if (st == 0)
@@ -1440,6 +1444,7 @@ namespace 洗衣收银软件普及版
                                                     }
                                                 }
                                             }
+                                            if (st != 0) return false;
                                             st = dc_load_key(_icdev, 0, 2, key_s50);
                                             if (st == 0)
                                             {
@@ -1454,6 +1459,7 @@ namespace 洗衣收银软件普及版
                                                     }
                                                 }
                                             }
+                                            if (st != 0) return false;
                                             st = dc_load_key(_icdev, 0, 2, key_s50);
                                             if (st == 0)
                                             {
@@ -1470,6 +1476,7 @@ namespace 洗衣收银软件普及版
                                                 }
 
                                             }
+                                            if (st != 0) return false;
                                             st = dc_load_key(_icdev, 0, 3, key_s50);
                                             if (st == 0)
                                             {
@@ -1485,6 +1492,7 @@ namespace 洗衣收银软件普及版
                                                     }
                                                 }
                                             }
+                                            if (st != 0) return false;
                                             st = dc_load_key(_icdev, 0, 3, key_s50);
                                             if (st == 0)
                                             {
@@ -1499,6 +1507,7 @@ namespace 洗衣收银软件普及版
                                                     }
                                                 }
                                             }
+                                            if (st != 0) return false;
                                             st = dc_load_key(_icdev, 0, 3, key_s50);
                                             if (st == 0)
                                             {
@@ -1513,6 +1522,7 @@ namespace 洗衣收银软件普及版
                                                     }
                                                 }
                                             }
+                                            if (st != 0) return false;
                                             st = dc_load_key(_icdev, 0, 4, key_s50);
                                             if (st == 0)
                                             {
@@ -1541,7 +1551,7 @@ namespace 洗衣收银软件普及版
                     }
                 }
             }
-            return true;
+            return st == 0;
         }
         public bool writeCard2()
         {
@@ -1708,6 +1718,12 @@ namespace 洗衣收银软件普及版
             if (_icdev > 0)
             {
                 st = dc_beep(_icdev, 10);
+                if (st != 0)
+                {
+                    dc_exit(_icdev);
+                    _icdev = -1;
+                    return false;
+                }
                 if (st == 0)
                 {
                     //读卡序列号
@@ -1731,6 +1747,7 @@ namespace 洗衣收银软件普及版
                                 {
                                     MessageBox.Show("密码写入错误！");
                                     dc_exit(_icdev);
+                                    _icdev = -1;
                                     return false;
                                 }
                             }
@@ -1746,6 +1763,7 @@ namespace 洗衣收银软件普及版
                                 {
                                     MessageBox.Show("密码写入错误！");
                                     dc_exit(_icdev);
+                                    _icdev = -1;
                                     return false;
                                 }
                             }
@@ -1761,6 +1779,7 @@ namespace 洗衣收银软件普及版
                                 {
                                     MessageBox.Show("密码写入错误！");
                                     dc_exit(_icdev);
+                                    _icdev = -1;
                                     return false;
                                 }
                             }
@@ -1769,12 +1788,15 @@ namespace 洗衣收银软件普及版
                     else
                     {
                         dc_exit(_icdev);
+                        _icdev = -1;
                         return false;
                     }
                 }
                 dc_exit(_icdev);
+                _icdev = -1;
+                return true;
             }
-            return true;
+            return false;
         }
         private String[] GetJieMiContent()
         {
@@ -1859,6 +1881,12 @@ namespace 洗衣收银软件普及版
             if (_icdev > 0)
             {
                 st = dc_beep(_icdev, 10);
+                if (st != 0)
+                {
+                    dc_exit(_icdev);
+                    _icdev = -1;
+                    return false;
+                }
                 if (st == 0)
                 {
                     //读卡序列号
@@ -1893,6 +1921,7 @@ namespace 洗衣收银软件普及版
                                 if (st != 0)
                                 {
                                     dc_exit(_icdev);
+                                    _icdev = -1;
                                     return false;
                                 }
                             }
@@ -1907,6 +1936,7 @@ namespace 洗衣收银软件普及版
                                 if (st != 0)
                                 {
                                     dc_exit(_icdev);
+                                    _icdev = -1;
                                     return false;
                                 }
                             }
@@ -1922,6 +1952,7 @@ namespace 洗衣收银软件普及版
                                 {
                                     
                                     dc_exit(_icdev);
+                                    _icdev = -1;
                                     return false;
                                 }
                             }
@@ -1936,6 +1967,7 @@ namespace 洗衣收银软件普及版
                                 if (st != 0)
                                 {
                                     dc_exit(_icdev);
+                                    _icdev = -1;
                                     return false;
                                 }
                             }
@@ -1950,6 +1982,7 @@ namespace 洗衣收银软件普及版
                                 if (st != 0)
                                 {
                                     dc_exit(_icdev);
+                                    _icdev = -1;
                                     return false;
                                 }
                             }
@@ -1958,13 +1991,15 @@ namespace 洗衣收银软件普及版
                     else
                     {
                         dc_exit(_icdev);
+                        _icdev = -1;
                         return false;
                     }
                 }
                 dc_exit(_icdev);
+                _icdev = -1;
+                return true;
             }
-           
-            return true;
+            return false;
         }
 
         public void EditCard()
