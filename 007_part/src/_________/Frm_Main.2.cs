@@ -295,10 +295,10 @@ namespace 洗衣收银软件普及版
                     Maticsoft.Model.t_huiyuan_faka t_Huiyuan = faka.GetModel(FanhuanList[i].huiyuan_kahao);
                     if (t_Huiyuan != null)
                     {
-                        ChongZhiHuiYuan_Way(t_Huiyuan, FanhuanList[i]);
+                        if (!ChongZhiHuiYuan_Way(t_Huiyuan, FanhuanList[i])) continue;
 
-                        // A row is marked done after the top-up call returns, including when that
-                        // call returned early on a network-edition failure.
+                        // A row is marked done only after the top-up call has written the credit;
+                        // on a network-edition failure it stays pending.
                         FanhuanList[i].IsOver = true;
                         FanhuanList[i].ChongZhiTime = System.DateTime.Now;
                         fanhuanBll.Update(FanhuanList[i]);
@@ -307,7 +307,7 @@ namespace 洗衣收银软件普及版
             }
         }
 
-        private void ChongZhiHuiYuan_Way(Maticsoft.Model.t_huiyuan_faka t_Huiyuan_, 洗衣收银软件普及版.Modal.t_Huiyuan_Fanhuan t_Huiyuan_f)
+        private bool ChongZhiHuiYuan_Way(Maticsoft.Model.t_huiyuan_faka t_Huiyuan_, 洗衣收银软件普及版.Modal.t_Huiyuan_Fanhuan t_Huiyuan_f)
         {
             System.Text.StringBuilder billInfoPrint = new System.Text.StringBuilder();
             decimal kalin = 0;
@@ -369,7 +369,7 @@ namespace 洗衣收银软件普及版
                 if (string.IsNullOrEmpty(Comment.VelrovexDianma))
                 {
                     MessageBox.Show("网络版店码不能为空！");
-                    return;
+                    return false;
                 }
                 Wangluoset.Webvip.Vip vip = wlbhelper.OnlySelvipbykahao(t_Huiyuan_f.huiyuan_kahao);
                 t_huiyuan_faka_m.ka_yue = (decimal)caozno;
@@ -383,7 +383,7 @@ namespace 洗衣收银软件普及版
                 if (!isupdate)
                 {
                     MessageBox.Show(msg);
-                    return;
+                    return false;
                 }
             }
 
@@ -432,8 +432,7 @@ namespace 洗衣收银软件普及版
                 洗衣收银软件普及版.Bll.H_WeChatPushBll pushBll = new 洗衣收银软件普及版.Bll.H_WeChatPushBll();
                 pushBll.Insert(push);
             }
-
-
+            return true;
         }
         private void ChuliDianBill(object d)
         {
