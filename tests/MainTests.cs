@@ -136,6 +136,7 @@ namespace Tests
             Ticket("P1", today, "现金付款", 30, 2);
             Ticket("P2", today, "储值卡付款", 20, 1);
             Ticket("P3", today.AddDays(-1), "现金付款", 50, 1);
+            DbHelperOleDb.ExecuteSql("insert into t_diannei_shouru(shouru_jine,jilu_shijian) values(40,'" + today.AddDays(1) + "')");
             Frm_Main main = new Frm_Main();
             Frm_Main.CommonMain = main;
 

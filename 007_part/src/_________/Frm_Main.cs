@@ -370,14 +370,14 @@ namespace 洗衣收银软件普及版
             double qitatuikuan = double.Parse(tikuan_chuzhi) + double.Parse(tikuan_xianjin);
 
 
-            // Only the start of the day bounds this query; it has no end time. The same holds for
+            // The start and end of the day bound this query. The same holds for
             // qitachujin below.
             string qitarujin = this.local_class.p_fieldvalue("select sum(shouru_jine) as shouru_jine from "
-                                                 + "  t_diannei_shouru where jilu_shijian>#" + starttime.ToString() + "#",
+                                                 + "  t_diannei_shouru where jilu_shijian between #" + starttime.ToString() + "# and #" + endtime.ToString() + "#",
                                                   "t_diannei_shouru", "shouru_jine");
             if (qitarujin == null || qitarujin == "") qitarujin = "0";
             string qitachujin = this.local_class.p_fieldvalue("select sum(zhichu_jine) as zhichu_jine from "
-                                                 + "  t_diannei_zhichu where jilu_shijian>#" + starttime.ToString() + "#",
+                                                 + "  t_diannei_zhichu where jilu_shijian between #" + starttime.ToString() + "# and #" + endtime.ToString() + "#",
                                                   "t_diannei_zhichu", "zhichu_jine");
             if (qitachujin == null || qitachujin == "") qitachujin = "0";
 
@@ -460,12 +460,12 @@ namespace 洗衣收银软件普及版
             int _chongzhi_yinlian = 0;
 
             dianbillmode.bankajine = double.Parse(banka);
-            // These amounts go into int fields through TryParse. A value that does not parse as an
-            // int leaves the field at 0, and no exception is thrown.
-            int.TryParse(banka_xianjin,out _banka_xianjin);
-            int.TryParse(banka_ponit,out _banka_yinlian);
-            int.TryParse(chongzhika_xianjin,out _chongzhi_xianjin);
-            int.TryParse(chongzhika_ponit,out _chongzhi_yinlian);
+            // These amounts go into int fields rounded to whole yuan; a value that does not parse
+            // leaves the field at 0, and no exception is thrown.
+            _banka_xianjin = QuadaDor.Frmwaitmi.ParseAmount(banka_xianjin);
+            _banka_yinlian = QuadaDor.Frmwaitmi.ParseAmount(banka_ponit);
+            _chongzhi_xianjin = QuadaDor.Frmwaitmi.ParseAmount(chongzhika_xianjin);
+            _chongzhi_yinlian = QuadaDor.Frmwaitmi.ParseAmount(chongzhika_ponit);
 
             dianbillmode.BanKaXianJin = _banka_xianjin;
 
@@ -523,10 +523,10 @@ namespace 洗衣收银软件普及版
             int _ShouyiYinLian = 0;
             int _ShouyiYinQuan = 0;
 
-            int.TryParse(quyi_yinquan, out _QuYiQuan);
-            int.TryParse(quyi_yinlian, out _QuYiYinLian);
-            int.TryParse(shouyi_yingquan, out _ShouyiYinLian);
-            int.TryParse(shouyi_yinquan, out _ShouyiYinQuan);
+            _QuYiQuan = QuadaDor.Frmwaitmi.ParseAmount(quyi_yinquan);
+            _QuYiYinLian = QuadaDor.Frmwaitmi.ParseAmount(quyi_yinlian);
+            _ShouyiYinLian = QuadaDor.Frmwaitmi.ParseAmount(shouyi_yingquan);
+            _ShouyiYinQuan = QuadaDor.Frmwaitmi.ParseAmount(shouyi_yinquan);
 
             dianbillmode.QuYiQuan = _QuYiQuan;
 
