@@ -65,7 +65,7 @@ namespace 洗衣收银软件普及版
         /// </summary>
         public void creat()
         {
-            System.IO.File.Create(inipath);
+            System.IO.File.Create(inipath).Dispose();
         }
     }
 }
