@@ -438,7 +438,7 @@ namespace 洗衣收银软件普及版
                     shouyi_chuzhika=(decimal)info.shouyi_chuzhika,
                     shouyi_xianjin=(decimal)info.shouyi_xianjin,
                     ShouyiYinLian=info.ShouyiYinLian==null?null:(decimal?)info.ShouyiYinLian.Value,
-                     ShouyiYinQuan=info.ShouyiYinLian==null?null:(decimal?)info.ShouyiYinLian.Value,
+                     ShouyiYinQuan=info.ShouyiYinQuan==null?null:(decimal?)info.ShouyiYinQuan.Value,
                     Shuoming=info.Shuoming,
                     State=info.luming,
                     tuikajine=(decimal)info.tuikajine,
