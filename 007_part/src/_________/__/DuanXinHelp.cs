@@ -36,7 +36,7 @@ namespace 洗衣收银软件普及版.短信
             content = System.Web.HttpUtility.UrlEncode(content, enc);
             URL = string.Format(URL, content);
             string htmlstring = GetHtmlFromUrl(URL);
-            if (htmlstring != null && htmlstring.Contains("0"))
+            if (htmlstring != null && htmlstring.Trim().Split(',')[0] == "0")
             {
                 MessageBox.Show("发送成功！");
                 return true;
@@ -71,7 +71,7 @@ namespace 洗衣收银软件普及版.短信
             content = System.Web.HttpUtility.UrlEncode(content, enc);
             URL = string.Format(URL, content);
             string htmlstring = GetHtmlFromUrl(URL);
-            if (htmlstring != null && htmlstring.Contains("0"))
+            if (htmlstring != null && htmlstring.Trim().Split(',')[0] == "0")
             {
                 MessageBox.Show("发送成功！");
                 return true;
