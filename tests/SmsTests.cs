@@ -113,6 +113,22 @@ namespace Tests
             }
         }
 
+        [Fact]
+        public void BirthdayRangeAcrossTwoMonthsFindsItsMembers()
+        {
+            DbHelperOleDb.ExecuteSql("update t_huiyuan_faka set shengri='1990-03-25' where huiyuan_kahao='K001'");
+            DbHelperOleDb.ExecuteSql("update t_huiyuan_faka set shengri='1985-04-15' where huiyuan_kahao='K002'");
+            using (var form = Open())
+            {
+                Shop.Get<TabControl>(form, "tabControl1").SelectedIndex = 1;
+                Shop.Get<RadioButton>(form, "rdbVipBirth").Checked = true;
+                Shop.Get<DateTimePicker>(form, "dtpVipStart").Value = new DateTime(2026, 3, 20);
+                Shop.Get<DateTimePicker>(form, "dtpVipEnd").Value = new DateTime(2026, 4, 10);
+                Shop.Click(form, "btnTelAdd_Click_1");
+                Assert.Equal(new[] { "13800000001" }, Shop.Get<DataGridView>(form, "dgvVipTelList").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["VipMobile"].Value.ToString()));
+            }
+        }
+
         /// <summary>Needs socat, and Mono run with LD_PRELOAD=stubs/modem/libptyfix.so (tests/run.sh does both).</summary>
         [Fact]
         public void SendToMembersThroughModem()

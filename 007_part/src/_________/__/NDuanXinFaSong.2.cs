@@ -38,10 +38,12 @@ namespace 洗衣收银软件普及版.短信
                     // only on the month and day numbers of the two pickers.
                     string starttime = System.Convert.ToDateTime(dtpVipStart.Value).ToString("MM");
                     string endtime = System.Convert.ToDateTime(dtpVipEnd.Value).ToString("MM-dd");
-                    // Month and day are bounded separately, so a range from 03-20 to 04-10
-                    // requires day >= 20 and day <= 10 and matches no one. A range that wraps past
-                    // December likewise yields nothing.
-                    string sql = " datepart('m', shengri) >= '" + dtpVipStart.Value.Month.ToString() + "'  and  datepart('m', shengri) <= '" + dtpVipEnd.Value.Month.ToString() + "'  and datepart('d', shengri) >= '" + dtpVipStart.Value.Day.ToString() + "'  and datepart('d', shengri) <= '" + dtpVipEnd.Value.Day.ToString() + "' ";
+                    // Month and day are combined into one month*100+day value, and a range whose
+                    // start is later than its end wraps past December.
+                    int startMd = dtpVipStart.Value.Month * 100 + dtpVipStart.Value.Day;
+                    int endMd = dtpVipEnd.Value.Month * 100 + dtpVipEnd.Value.Day;
+                    string md = "(datepart('m', shengri) * 100 + datepart('d', shengri))";
+                    string sql = md + " >= " + startMd.ToString() + (startMd <= endMd ? "  and  " : "  or  ") + md + " <= " + endMd.ToString() + " ";
                     ds = dalsmain.GetList("  huiyuan_kahao is not null and huiyuan_kahao <>''  and instr(huiyuan_kahao,'退卡') = 0  and shengri is not null and (" + sql + "  ) ");
                 }
                 else if (rdbMoney.Checked)
@@ -372,9 +374,8 @@ namespace 洗衣收银软件普及版.短信
                         //增加表头为用，进行过滤不合法号码
                         if ((s.ToString().IndexOf('\r') != -1 && s.Substring(0, s.IndexOf('\r')).Length == 12) || s.Length == 12)
                         {
-                            // The text added here may still include the trailing "\r", and it is
-                            // later passed to the sender without trimming.
-                            lvTel.Items.Add(s);
+                            // The trailing "\r" is cut off before the number is added.
+                            lvTel.Items.Add(s.TrimEnd('\r'));
                         }
                         if (s.ToString().IndexOf('\r') == -1 && (s.Length == 11))
                         {
@@ -458,9 +459,9 @@ namespace 洗衣收银软件普及版.短信
                                 }
 
                                 // A blank line in the keyword file trims to an empty string, and
-                                // every string contains an empty string, so a blank line would
-                                // block every message.
-                                if (str[j].Trim().Contains(prt))
+                                // every string contains an empty string, so a blank line is
+                                // skipped.
+                                if (prt.Length > 0 && str[j].Trim().Contains(prt))
                                 {
                                     isTrue = true;
                                     erroInfo = prt;
@@ -497,7 +498,7 @@ namespace 洗衣收银软件普及版.短信
                     //判断选择的号码信息来源是数据库还是手动输入
                     if (tbTel.SelectedIndex == 0)
                     {
-                        if (dgvVipTelList.Rows.Count == 0)
+                        if (!rdbSk.Checked && dgvVipTelList.Rows.Count == 0)
                         {
                             uf.ShowExclamation("没有要发送短信的客户号码信息！");
                             return;
@@ -510,7 +511,7 @@ namespace 洗衣收银软件普及版.短信
                         if (duanxinModal.Remark.Contains("短信猫"))
                         {
 
-                            // Only the member grid is checked before this branch. The shop-card
+                            // Only the member grid, when it is the source, is checked before this branch. The shop-card
                             // list is checked separately here because either grid can be the
                             // active source.
                             if (rdbSk.Checked)
