@@ -557,7 +557,7 @@ namespace 洗衣收银软件普及版.短信
                     {
                         t_Syste2 = t_SystemBll.GetList(new Dictionary<string, string>()).FirstOrDefault();
                     }
-                    textBox1.Text = cpuid;
+                    txtCode.Text = cpuid;
                     if (t_Syste2 == null)
                     {
                         if (string.IsNullOrEmpty(cpuid))
