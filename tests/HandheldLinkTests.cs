@@ -119,6 +119,33 @@ namespace Tests
         }
 
         [Fact]
+        public void ASecondBatchSavesOnlyItsOwnRecords()
+        {
+            Shop.Reset();
+            DbHelperOleDb.ExecuteSql("insert into t_yiwuxinxi(yw_dalei,yw_name,yw_jiage) values('上衣','衬衫','15')");
+            DbHelperOleDb.ExecuteSql("insert into t_fuwuxiangmu(fuwu_dalei,fuwu_name) values('洗','干洗')");
+            DbHelperOleDb.ExecuteSql("insert into t_yiwushuxing(yanse) values('红色')");
+            洗衣收银软件普及版.手持机.FrmShouChiJiCom form = null;
+            foreach (string record in new[] { "ywpd<1##13900000000#0#1-1#15", "ywpd<2##13900000001#0#1-1#15" })
+                using (var terminal = new Terminal(record))
+                {
+                    if (form == null) form = Open(terminal.Port);
+                    else
+                    {
+                        Shop.Click(form, "btnOK_Click");
+                        Shop.Get<ComboBox>(form, "cmbPorts").Text = terminal.Port;
+                        Shop.Click(form, "btnOK_Click");
+                    }
+                    Shop.Click(form, "button2_Click");
+                    DataGridView received = Shop.Get<DataGridView>(form, "dgvShouYi");
+                    for (int i = 0; i < 50 && received.Rows.Count == 0; i++) Shop.Pump();
+                    Shop.Click(form, "button1_Click");
+                }
+            form.Close();
+            Assert.Equal("2", Value("select count(*) from t_shouyi_kaidan"));
+        }
+
+        [Fact]
         public void APortThatIsNotThereIsReported()
         {
             Shop.Reset();

@@ -319,8 +319,11 @@ namespace 洗衣收银软件普及版.手持机
                 if (SbRecivedData.ToString().Replace("\0", "").Trim().Contains("JIESHU"))
                 {
                     jieshou = false;
-                    ReviDataAndChuLiData(SbRecivedData);
-                    button1.Enabled = true;
+                    this.BeginInvoke(new MethodInvoker(delegate
+                    {
+                        ReviDataAndChuLiData(SbRecivedData);
+                        button1.Enabled = true;
+                    }));
                 }
             }
         }
@@ -812,7 +815,7 @@ namespace 洗衣收银软件普及版.手持机
                     }
                     pdh2 = pdh;
                 }
-                int dqpdh = int.Parse(pdh.Substring(2)) + 1;
+                int dqpdh = int.Parse(pdh.Substring(piaodanqianzhun.Length)) + 1;
                 long dqtiaomahao = long.Parse(tiaomahao) + 1;
                 string updatepiaodanhao = "update t_piaodanhao set piaodan_chushizhi = " + dqpdh.ToString();
                 string updatetiaomahao = "update t_jibenxinxi set tiaomahao='" + dqtiaomahao.ToString() + "'";
@@ -825,6 +828,10 @@ namespace 洗衣收银软件普及版.手持机
             dtKuaiJieXiaoFei.Rows.Clear();
             dtTiaoMa.Rows.Clear();
             dtShouYi.Rows.Clear();
+            tiaoma.Clear();
+            shouyi.Clear();
+            chongzhi.Clear();
+            kuaijei.Clear();
             button1.Enabled = false;
         }
         /// <summary>
@@ -866,7 +873,7 @@ namespace 洗衣收银软件普及版.手持机
                         string huiyuan_id_ = dal.p_fieldvalue("select max(id)as huiyuan_id from t_huiyuan_faka ", "t_huiyuan_faka", "huiyuan_id");
                         if (huiyuan_id_ == "") huiyuan_id_ = "0";
                         huiyuanid = (double.Parse(huiyuan_id_) + 1).ToString();
-                        string sql = "insert into t_huiyuan_faka(huiyuan_id,huiyuan_shouji) values('" + huiyuanid + "','" + kahao + "')";
+                        string sql = "insert into t_huiyuan_faka(huiyuan_id,huiyuan_kahao,huiyuan_shouji) values('" + huiyuanid + "','" + shoujihao + "','" + kahao + "')";
                         dal.p_exen(sql);
                     }
                 }
@@ -876,7 +883,10 @@ namespace 洗衣收银软件普及版.手持机
                     if (huiyuan_id_ == "") huiyuan_id_ = "0";
                     huiyuanid = (double.Parse(huiyuan_id_) + 1).ToString();
                     string sql = "insert into t_huiyuan_faka(huiyuan_id,huiyuan_shouji) values('" + huiyuanid + "','" + kahao + "')";
-                    dal.p_exen(sql);
+                    if (dal.p_dataIsNull("select * from t_huiyuan_faka where huiyuan_shouji='" + kahao + "'") == 0)
+                    {
+                        dal.p_exen(sql);
+                    }
                 }
             }
         }
