@@ -263,14 +263,14 @@ namespace 洗衣收银软件普及版.店内管理
             + double.Parse(shouru)
             - double.Parse(zhichu);
             lab_hejijine.Text = he_ji_jine.ToString();
-            // Cash total uses only the cash parts of pickup, drop-off and in-store spending, and
-            // subtracts only cash refunds. Card top-ups, new cards and reissued cards are still
+            // Cash total uses only the cash parts of pickup, drop-off, in-store spending, card
+            // top-ups and new cards, and subtracts only cash refunds. Reissued cards are still
             // added at their full amounts.
             double xianjin_zong_jine = double.Parse(xj_shouyiXianjin)
                + double.Parse(xj_quyiXianjin)
                + double.Parse(dianneixiaofeixian)
-               + double.Parse(qita_chuzhika)
-               + double.Parse(qita_xianjin)
+               + double.Parse(qita_chuzhikaxian)
+               + double.Parse(qita_xianjins)
                + double.Parse(qita_quyi)
                - double.Parse(tuika)
                - xj_tuikuan_jine
