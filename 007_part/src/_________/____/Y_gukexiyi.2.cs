@@ -781,10 +781,10 @@ namespace 洗衣收银软件普及版.衣物管理
             {
                 // No free hook is left after the current one, so the item moves to the next area
                 // that still has room.
-                current_quyu += 1;
                 int qyuwanxing = Getdgv_quyun();
                 if (qyuwanxing != -1)  //-1表示用完
                 {
+                    current_quyu = qyuwanxing;
                     current_guadian = 0;
                     quyu = quyu_cbb.Items[qyuwanxing].ToString();
                     current_guadian = Getdgv_guadian(quyu) + 1;
@@ -796,9 +796,18 @@ namespace 洗衣收银软件普及版.衣物管理
                         string yijiahao = yuanyijiahao_ds.Tables[0].Rows[i][0].ToString();
                         yijiahao_cbb.Items.Add(yijiahao);
                     }
-                    // When the chosen area has fewer free hooks than the target number, the method
-                    // recurses with the area Getdgv_quyun picks.
-                    if (yijiahao_cbb.Items.Count < current_guadian)
+                    int guadianpos = -1;
+                    for (int i = 0; i < yijiahao_cbb.Items.Count; i++)
+                    {
+                        if (int.Parse(yijiahao_cbb.Items[i].ToString()) >= current_guadian)
+                        {
+                            guadianpos = i;
+                            break;
+                        }
+                    }
+                    // When the chosen area has no free hook at or above the target number, the
+                    // method recurses with the area Getdgv_quyun picks.
+                    if (guadianpos == -1)
                     {
                         int getqyu = Getdgv_quyun();
                         current_guadian = Getdgv_guadian(quyu);
@@ -808,6 +817,7 @@ namespace 洗衣收银软件普及版.衣物管理
                     }
                     else
                     {
+                        current_guadian = int.Parse(yijiahao_cbb.Items[guadianpos].ToString());
                         dgv_shouyilist.CurrentRow.Cells["quyu"].Value = quyu;
                         // If the target hook is already marked 占用 in the hook table, the next
                         // number is used instead.
@@ -866,10 +876,11 @@ namespace 洗衣收银软件普及版.衣物管理
         {
             ShowCustomer sc = new ShowCustomer();
             DataTable dataTb = GetDgvToTable(dgv_shouyilist);
+            Count = 0;
             for (int i = 0; i < dataTb.Rows.Count; i++)
             {
                 int num = Convert.ToInt32(dataTb.Rows[i]["yiwujianshu"].ToString());
-                // Count is a field and is not reset before this loop. It is set back to 0 only
+                // Count is a field and is reset before this loop. It is also set back to 0
                 // after a failed member insert or after printing.
                 Count += num;
             }
@@ -895,10 +906,8 @@ namespace 洗衣收银软件普及版.衣物管理
                 dataR["YWJS"] = Count;
                 dataR["YSJE"] = lab_sum.Text;
                 dataR["SSJE"] = num_xiaofeijine.Value;
-                decimal sumJine = 0;
-                decimal.TryParse(lab_sum.Text.Trim(), out sumJine);
-                // Change is the amount received minus the undiscounted total.
-                dataR["ZLJE"] = num_xiaofeijine.Value - sumJine;
+                // Change is the amount received minus the amount due.
+                dataR["ZLJE"] = num_xiaofeijine.Value - yingshou_jine;
                 dataR["state"] = "0";
                 dataT.Rows.Add(dataR);
             }
