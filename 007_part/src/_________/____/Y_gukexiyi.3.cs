@@ -37,10 +37,14 @@ namespace 洗衣收银软件普及版.衣物管理
         /// </summary>
         private void chuzhika_jiezhang(string fukuan_type)
         {
-            // Unlike cash, this path does not check whether the insert failed before reporting
-            // success and printing.
+            // As with cash, a failed insert ends checkout without the success message or
+            // printing.
             insert_shouyikaidan(fukuan_type);
 
+            if (Message_InsertData == "error")
+            {
+                return;
+            }
             local_class.info_message("结账成功");
             SetPrint();
         }
