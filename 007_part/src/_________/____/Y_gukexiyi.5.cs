@@ -68,6 +68,7 @@ namespace 洗衣收银软件普及版.衣物管理
             string konwtime;
             if (chuzhi_kalei == "IC卡")
             {
+                pre = double.Parse(DcCard.vipLeaveMoney);
                 DcCard.vipLeaveMoney = Convert.ToString(decimal.Parse(DcCard.vipLeaveMoney) - shishou_jine);
                 DcCard.vipNummber = Convert.ToString(int.Parse(DcCard.vipNummber) + 1);
                 DcCard.vipUseMoney = Convert.ToString(decimal.Parse(DcCard.vipUseMoney) + shishou_jine);
@@ -284,10 +285,6 @@ namespace 洗衣收银软件普及版.衣物管理
                         huiyuan_id = "0";
                     huiyuan_id = (double.Parse(huiyuan_id) + 1).ToString();
 
-                    DcCardfei.vipName = "";
-                    DcCardfei.vipPhone = "";
-                    DcCardfei.vipCardName = "";
-                    DcCardfei.vipShop = "";
                     DcCardfei.vipLeaveZeng = "0";
                     string kaYue = decimal.Parse(DcCardfei.vipLeaveMoney).ToString(CultureInfo.InvariantCulture);
                     local_class.p_exen("insert into t_huiyuan_faka(huiyuan_id,huiyuan_xingming,huiyuan_shouji,huiyuan_kahao,ka_name,faka_shijian,ka_yue,kadazhelv,faka_leixing,jiezhi_shijian,fakayuan,dianming,luming,zengkuan_jine,shengri,shenfenzheng)values(" + huiyuan_id + ",'" + SqlValue(DcCardfei.vipName.Trim()) + "','" + SqlValue(DcCardfei.vipPhone.Trim()) + "','" + SqlValue(DcCardfei.vipCard.Trim()) + "','" + SqlValue(DcCardfei.vipCardName) + "','" + Comment.TimeZhuanhuan(DcCardfei.vipName).ToString() + "'," + kaYue + ",'" + SqlValue(DcCardfei.vipZhekou) + "','射频卡','无','" + Frm_Main.yuangong_name + "','" + SqlValue(DcCardfei.vipShop) + "','" + Frm_Main.luming +"',"+DcCardfei.vipLeaveZeng+",'"+DateTime.Now.ToShortDateString()+"','外店')");
