@@ -176,7 +176,8 @@ namespace Tests
         [InlineData("123", 100, "顾客洗衣", 70, "")]
         [InlineData("999", 100, "顾客洗衣", 100, "密码错误!")]
         [InlineData("123", 10, null, 10, "卡内余额不足，请用现金结账！")]
-        public void MemberPaysFromStoredValueCard(string typed, int balance, string rights, int balanceAfter, string refusal)
+        [InlineData("123", 100.5, "顾客洗衣", 70.5, "")]
+        public void MemberPaysFromStoredValueCard(string typed, double balance, string rights, double balanceAfter, string refusal)
         {
             pin = typed;
             Frm_Main.quanxian = rights;
@@ -191,7 +192,7 @@ namespace Tests
             Call(form, "btck_jiezhang_Click", null);
             Shop.Pump();
 
-            Assert.Equal(balanceAfter, Convert.ToInt32(DbHelperOleDb.GetSingle("select ka_yue from t_huiyuan_faka where huiyuan_kahao='8001'")));
+            Assert.Equal(balanceAfter, Convert.ToDouble(DbHelperOleDb.GetSingle("select ka_yue from t_huiyuan_faka where huiyuan_kahao='8001'")));
             if (refusal != "")
             {
                 Assert.Contains(refusal, Shop.Boxes);
@@ -204,7 +205,7 @@ namespace Tests
             Assert.All(kaidan.Rows.Cast<DataRow>(), r => Assert.Equal("储值卡付款", r["fukuan_fangshi"]));
             Assert.Equal("1", Rows("select huiyuan_id from t_xiaofei_jilu where fukuan_fangshi='储值卡付款'").Rows.Cast<DataRow>().Single()[0].ToString());
             Assert.Equal("1", DbHelperOleDb.GetSingle("select xiaofei_cishu from t_huiyuan_faka where huiyuan_kahao='8001'").ToString());
-            Assert.Contains("HuiYuanKaHao=8001\tGuKeXuZhu=\tXianJin=0\tYinLian=0\tQuan=0\tKaNeiMoney=70", Printed("FastReportPrint.txt"));
+            Assert.Contains("HuiYuanKaHao=8001\tGuKeXuZhu=\tXianJin=0\tYinLian=0\tQuan=0\tKaNeiMoney=" + balanceAfter, Printed("FastReportPrint.txt"));
             Assert.True(form.IsDisposed);
         }
 

@@ -53,7 +53,7 @@ namespace 洗衣收银软件普及版.衣物管理
             // The remaining balance is worked out on whole numbers: a balance of 100 and a charge
             // of 35.5 give 100 - 36 = 64, because Convert.ToInt32 rounds to the nearest even
             // integer.
-            dr["YE"] = Convert.ToInt32(labck_kaneiyue.Text) - Convert.ToInt32(numck_shishoujine.Value);
+            dr["YE"] = Convert.ToInt32(Convert.ToDecimal(labck_kaneiyue.Text)) - Convert.ToInt32(numck_shishoujine.Value);
             dr["state"] = "1";
             dt.Rows.Add(dr);
 
@@ -84,10 +84,12 @@ namespace 洗衣收银软件普及版.衣物管理
             if (checkBox1.Checked)
             {
                 // Without an open text connection the checkout stops here, and the "Count" cache
-                // entry added above stays in place.
+                // entry added above is removed.
                 if (短信.NDuanXinFaSong.duanxinModal == null)
                 {
                     MessageBox.Show("请先进行短信连接！");
+                    cus.RemoveCache(key);
+                    Count = 0;
                     return;
                 }
 
@@ -181,9 +183,11 @@ namespace 洗衣收银软件普及版.衣物管理
                         }
                     }
                     // Name and phone are unlocked so the order can go on as cash. The checkout
-                    // returns without charging, and the cache entry and Count are left set.
+                    // returns without charging, and the cache entry and Count are cleared.
                     tb_name.Enabled = true;
                     tb_tel.Enabled = true;
+                    cus.RemoveCache(key);
+                    Count = 0;
                     return;
                 }
 
@@ -199,9 +203,9 @@ namespace 洗衣收银软件普及版.衣物管理
 
                 if (checkBox3.Checked)
                 {
-                    // This reads duanxinModal without a null check. Only the check above, made
-                    // while checkBox1 was ticked, ensured it was set.
-                    if (短信.NDuanXinFaSong.duanxinModal.Remark.Contains("网关"))
+                    // duanxinModal is checked for null here, since the check above runs only
+                    // while checkBox1 is ticked.
+                    if (短信.NDuanXinFaSong.duanxinModal != null && 短信.NDuanXinFaSong.duanxinModal.Remark.Contains("网关"))
                     {
                         decimal yue = 0;
                         yue = Convert.ToDecimal(labck_kaneiyue.Text.ToString()) - numck_shishoujine.Value;
@@ -523,7 +527,7 @@ namespace 洗衣收银软件普及版.衣物管理
                                 Code = 洗衣收银软件普及版.Properties.Settings.Default.Code,
                                 Pwd = 洗衣收银软件普及版.Properties.Settings.Default.BFPwd,
                                 MenD = Frm_Main.dianming,
-                                Mobile = labck_tel.Text.Trim(),
+                                Mobile = labic_tel.Text.Trim(),
                                 PiaoDH = Piaodanhao,
                                 YiW = yiw,
                                 QuYSJ = dtic_quyi.Value
@@ -561,10 +565,10 @@ namespace 洗衣收银软件普及版.衣物管理
                         Code = 洗衣收银软件普及版.Properties.Settings.Default.Code,
                         Pwd = 洗衣收银软件普及版.Properties.Settings.Default.BFPwd,
                         DianH = Frm_Main.dianming,       /*	门店名称	*/
-                        Mobile = labck_tel.Text.Trim(),        /*	会员手机号	*/
+                        Mobile = labic_tel.Text.Trim(),        /*	会员手机号	*/
                         CardType = Piaodanhao,          /*	票据号	*/
                         CardNum = yiw.ToString(),           /*	衣物件数	*/
-                        JinE = dtck_quyi.Value.ToString()             /*	取衣时间	*/
+                        JinE = dtic_quyi.Value.ToString()             /*	取衣时间	*/
                     };
                     Bll.H_WeChatPushBll pushBll2 = new Bll.H_WeChatPushBll();
                     pushBll2.Insert(shouyiPush);
