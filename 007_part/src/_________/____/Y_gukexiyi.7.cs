@@ -242,6 +242,8 @@ namespace 洗衣收银软件普及版.衣物管理
                 if (洗衣收银软件普及版.短信.NDuanXinFaSong.duanxinModal == null)//判断是否连接短信猫
                 {
                     MessageBox.Show("请先进行短信连接！");
+                    p_customer.RemoveCache("Count");
+                    Count = 0;
                     return;
                 }
                 else
@@ -264,7 +266,7 @@ namespace 洗衣收银软件普及版.衣物管理
                             string neirongs = "";
                             // Appended only when the template row carries the user-added text
                             // field.
-                            if (duanxinList.Rows[0]["DuanxinUserAddNR"] != null)//防止用户添加的数据库没有这个表头
+                            if (duanxinList.Columns.Contains("DuanxinUserAddNR"))//防止用户添加的数据库没有这个表头
                             {
                                 neirongs = duanxinList.Rows[0]["DuanxinUserAddNR"].ToString();
                             }
@@ -327,6 +329,8 @@ namespace 洗衣收银软件普及版.衣物管理
                     }
                     tb_name.Enabled = true;
                     tb_tel.Enabled = true;
+                    p_customer.RemoveCache("Count");
+                    Count = 0;
                     return;
                 }
                 // The consumption SMS is sent before chuzhika_jiezhang records the payment.
@@ -349,6 +353,8 @@ namespace 洗衣收银软件普及版.衣物管理
                     if (洗衣收银软件普及版.短信.NDuanXinFaSong.duanxinModal == null)//判断是否连接短信猫
                     {
                         MessageBox.Show("请先进行短信连接！");
+                        p_customer.RemoveCache("Count");
+                        Count = 0;
                         return;
                     }
                     else
@@ -488,12 +494,11 @@ namespace 洗衣收银软件普及版.衣物管理
                 if (dsHuiyuan != null && dsHuiyuan.Tables[0] != null && dsHuiyuan.Tables[0].Rows.Count > 0)
                 {
                     hyID = dsHuiyuan.Tables[0].Rows[0]["huiyuan_id"].ToString();//会员ID 
-                    // A null field is treated as 0. A DBNull field gives empty text, which
-                    // Convert.ToDecimal cannot parse.
-                    decimal YueXiao =Convert.ToDecimal( dsHuiyuan.Tables[0].Rows[0]["YueXiaoZuiDi"]==null?"0": dsHuiyuan.Tables[0].Rows[0]["YueXiaoZuiDi"].ToString());
-                    decimal DaBiao = Convert.ToDecimal(dsHuiyuan.Tables[0].Rows[0]["DaBiaoFanHuan"] == null ? "0" : dsHuiyuan.Tables[0].Rows[0]["DaBiaoFanHuan"].ToString());//返现金额
+                    // A DBNull field is treated as 0.
+                    decimal YueXiao =Convert.ToDecimal( Convert.IsDBNull(dsHuiyuan.Tables[0].Rows[0]["YueXiaoZuiDi"])?"0": dsHuiyuan.Tables[0].Rows[0]["YueXiaoZuiDi"].ToString());
+                    decimal DaBiao = Convert.ToDecimal(Convert.IsDBNull(dsHuiyuan.Tables[0].Rows[0]["DaBiaoFanHuan"]) ? "0" : dsHuiyuan.Tables[0].Rows[0]["DaBiaoFanHuan"].ToString());//返现金额
                     // Cashback is considered only when the card type defines a positive amount.
-                    if (Convert.ToDecimal(dsHuiyuan.Tables[0].Rows[0]["DaBiaoFanHuan"] == null ? "0" : dsHuiyuan.Tables[0].Rows[0]["DaBiaoFanHuan"].ToString()) > 0)
+                    if (Convert.ToDecimal(Convert.IsDBNull(dsHuiyuan.Tables[0].Rows[0]["DaBiaoFanHuan"]) ? "0" : dsHuiyuan.Tables[0].Rows[0]["DaBiaoFanHuan"].ToString()) > 0)
                     {
                         //返回月份
                         DateTime? ResultTime = DateTime.Parse(DateTime.Now.ToString("yyyy-MM-01"));
