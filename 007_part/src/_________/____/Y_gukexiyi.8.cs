@@ -51,6 +51,10 @@ namespace 洗衣收银软件普及版.衣物管理
                    // box already shows.
                    txtYinLianMoney.Text = (num_xiaofeijine.Value - xianjin_temp - quan_temp).ToString();
            }
+            else if (quan_temp < num_xiaofeijine.Value)
+            {
+                txtYinLianMoney.Text = "0";
+            }
            
         }
 
@@ -257,6 +261,8 @@ namespace 洗衣收银软件普及版.衣物管理
             if (plYiWu.Visible)//衣物
             {
                
+                foreach (Control c in tableLayoutPanel1.Controls.Cast<Control>().ToList())
+                    c.Dispose();
                 tableLayoutPanel1.Controls.Clear();
                 panel4.AutoScroll = false;
                 panel4.AutoScroll = true;
@@ -345,6 +351,8 @@ namespace 洗衣收银软件普及版.衣物管理
 
                 // Recording the kind here lets the letter-range buttons reload the same attribute.
                 panel4.Tag = yiwu_shuxing;
+                foreach (Control c in tableShuXing.Controls.Cast<Control>().ToList())
+                    c.Dispose();
                 tableShuXing.Controls.Clear();
 
 
