@@ -438,7 +438,7 @@ namespace 洗衣收银软件普及版.衣物管理
                 result_dt.Columns.Add(dc);
             }
             // The grid gets Rows.Count / columns + 1 lines, so 10 items over 4 columns gives 3
-            // lines. Because every (columns+1)-th item is skipped rather than placed, that count
+            // lines. Because each line holds columns items, that count
             // is always enough. The last line stays empty when the division is exact.
             int temp_rows = temp_ds.Tables[0].Rows.Count / columns;
             // Rows are added empty up front so the fill loop below can index Rows[l] without
@@ -450,21 +450,17 @@ namespace 洗衣收银软件普及版.衣物管理
             int l = 0; int c = 0;
             for (int j = 0; j < temp_ds.Tables[0].Rows.Count; j++)
             {
-                // Items are laid out in blocks of columns+1 source rows: the first columns rows
-                // fill one grid row and the next row is skipped, then the grid moves to a new
-                // line. With columns = 4, rows 0-3 go to grid row 0, row 4 is dropped, and rows
-                // 5-8 go to grid row 1.
-                if (j % (columns + 1) < columns)
-                {
-                    string temp_name = temp_ds.Tables[0].Rows[j][0].ToString();
-                    result_dt.Rows[l][c] = temp_name;
-                    c++;
-                }
-                else
+                // Items are laid out in blocks of columns source rows: each block fills one grid
+                // row, then the grid moves to a new line. With columns = 4, rows 0-3 go to grid
+                // row 0 and rows 4-7 go to grid row 1.
+                if (c == columns)
                 {
                     l++;
                     c = 0;
                 }
+                string temp_name = temp_ds.Tables[0].Rows[j][0].ToString();
+                result_dt.Rows[l][c] = temp_name;
+                c++;
             }
             return result_dt;
         }
