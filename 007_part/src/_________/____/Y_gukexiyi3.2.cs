@@ -208,7 +208,9 @@ namespace 洗衣收银软件普及版.衣物管理
                     string quyu1 = quyu_cbb.Items[j].ToString();
                     flag = 0;//是否出现当前区域
                     //最大可用的衣架号
-                    int guadian_max = int.Parse(local_class.p_fieldvalue("select max(yijiahao)as guadian from t_yiwuguadian where shifou_zhanyong='未占用' and quyu='" + sql_wenben(quyu1) + "'", "t_yiwuguadian", "guadian"));
+                    string guadian_max_str = local_class.p_fieldvalue("select max(yijiahao)as guadian from t_yiwuguadian where shifou_zhanyong='未占用' and quyu='" + sql_wenben(quyu1) + "'", "t_yiwuguadian", "guadian");
+                    if (string.IsNullOrEmpty(guadian_max_str)) continue;//没有可用挂点
+                    int guadian_max = int.Parse(guadian_max_str);
                     int Max_yijiahao1 = 0;
                     for (int i = 0; i < dgv_shouyilist.Rows.Count - 1; i++)
                     {
@@ -274,6 +276,7 @@ namespace 洗衣收银软件普及版.衣物管理
                         current_guadian = Getdgv_guadian(quyu);
                         quyu = quyu_cbb.Items[n3].ToString();
                         dgv_shouyilist.CurrentRow.Cells["quyu"].Value = quyu;
+                        yijiahao_cbb.Items.Clear();//先移除原来的数据
                         Load_yijiahao(quyu);
                     }
                     else
