@@ -212,11 +212,18 @@ namespace 洗衣收银软件普及版.衣物管理
             {
                 return;
             }
-            // Parts are not zero-padded, so the id varies in length. For example, 2024-01-02
-            // 03:04:05 gives "202412345", and different times can give the same string. Two sends
-            // within the same second also share one id.
-            songxi_id = dt.Year.ToString() + dt.Month.ToString() + dt.Day.ToString()
-                + dt.Hour.ToString() + dt.Minute.ToString() + dt.Second.ToString();
+            // Parts are not zero-padded, so the id varies in length, and different times can give
+            // the same string. If a batch already uses the id, the id time moves on a second until
+            // an unused id is found.
+            DateTime idTime = dt;
+            songxi_id = idTime.Year.ToString() + idTime.Month.ToString() + idTime.Day.ToString()
+                + idTime.Hour.ToString() + idTime.Minute.ToString() + idTime.Second.ToString();
+            while (local_class.p_dataset("select songxi_id from t_shouyi_kaidan where songxi_id='" + songxi_id + "'", "t_shouyi_kaidan").Tables[0].Rows.Count > 0)
+            {
+                idTime = idTime.AddSeconds(1);
+                songxi_id = idTime.Year.ToString() + idTime.Month.ToString() + idTime.Day.ToString()
+                    + idTime.Hour.ToString() + idTime.Minute.ToString() + idTime.Second.ToString();
+            }
 
             // Distinct ticket numbers from the checked rows; each ticket gets one notice.
             List<String> pds = new List<string>();
