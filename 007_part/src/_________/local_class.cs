@@ -118,6 +118,7 @@ namespace 洗衣收银软件普及版
                     string k = ex.ToString();
                     tran.Rollback();
                     tran.Dispose();
+                    throw;
                 }
                 finally
                 {
