@@ -215,7 +215,7 @@ namespace Tests
         public void ServiceRateSavedPricesTheGarment()
         {
             var settings = (ApplicationSettingsBase)typeof(Frm_Main).Assembly.GetType("洗衣收银软件普及版.Properties.Settings").GetProperty("Default").GetValue(null);
-            object rate = settings["水洗"];
+            object rate = settings["水洗"], urgent = settings["加急"];
             try
             {
                 using (var set = new WFAxiyipujibanshouchiji.FrmSetServerJiaGe())
@@ -229,6 +229,11 @@ namespace Tests
                     Shop.Click(set, "btnOK_Click");
                     Shop.Pump();
                     Assert.Equal("水洗 80", grid.Rows[1].Cells[1].Value + " " + grid.Rows[1].Cells[2].Value);
+                    // 加急 has no row in the grid: its button picks it.
+                    Shop.Get<Button>(set, "btnjiaji").PerformClick();
+                    Shop.Get<NumericUpDown>(set, "numericUpDown1").Value = 150;
+                    Shop.Click(set, "btnOK_Click");
+                    Assert.Equal("150 80", settings["加急"] + " " + settings["水洗"]);
                 }
                 Assert.Contains("保存成功！", Shop.Boxes);
 
@@ -240,6 +245,7 @@ namespace Tests
             finally
             {
                 settings["水洗"] = rate;
+                settings["加急"] = urgent;
                 settings.Save();
             }
         }

@@ -85,7 +85,7 @@ namespace WFAxiyipujibanshouchiji
         {
             if (this.dataGridView1.SelectedRows.Count > 0)
             {
-                string serverType = this.dataGridView1.SelectedRows[0].Cells[1].Value.ToString();
+                string serverType = this.serverType;
                 if (serverType != null)
                 {
                     if (!(serverType == "干洗"))
@@ -137,6 +137,7 @@ namespace WFAxiyipujibanshouchiji
             if (this.dataGridView1.SelectedRows.Count > 0)
             {
                 string serverType = this.dataGridView1.SelectedRows[0].Cells[1].Value.ToString();
+                this.serverType = serverType;
                 if (serverType != null)
                 {
                     if (!(serverType == "干洗"))
@@ -164,6 +165,11 @@ namespace WFAxiyipujibanshouchiji
                     }
                 }
             }
+        }
+
+        private void dataGridView1_SelectionChanged(object sender, EventArgs e)
+        {
+            this.dataGridView1_CellClick(sender, null);
         }
 
         protected override void Dispose(bool disposing)
@@ -308,6 +314,7 @@ namespace WFAxiyipujibanshouchiji
             this.dataGridView1.Size = new Size(0x12f, 0x112);
             this.dataGridView1.TabIndex = 21;
             this.dataGridView1.CellClick += new DataGridViewCellEventHandler(this.dataGridView1_CellClick);
+            this.dataGridView1.SelectionChanged += new EventHandler(this.dataGridView1_SelectionChanged);
             this.Column1.HeaderText = "Column1";
             this.Column1.Name = "Column1";
             this.Column1.ReadOnly = true;
