@@ -19,7 +19,7 @@ namespace 洗衣收银软件普及版
         private OleDbCommand cmd = null;
         private OleDbDataAdapter da = null;
         private OleDbTransaction tran = null;
-        String Application_Part = "";
+        String Application_Part = System.Windows.Forms.Application.StartupPath;
         public local_class()
         {
             String ConString = Config.connectionString;
@@ -98,6 +98,7 @@ namespace 洗衣收银软件普及版
                     string aaa = e1.ToString();
                     tran.Rollback();//回滚
                     tran.Dispose();
+                    throw;
                 }
                 finally
                 {
