@@ -235,7 +235,9 @@ namespace 洗衣收银软件普及版.衣物管理
                 int max_guadian_yiqu = 0;
                 // Highest hanger in this zone that the table marks as not occupied. It is compared
                 // with the hangers this order has already handed out.
-                int hh_guadian = int.Parse( local_class.p_fieldvalue("select max(yijiahao)as guadian from t_yiwuguadian where shifou_zhanyong='未占用' and quyu='" + SqlText(quyu1) + "'", "t_yiwuguadian", "guadian"));
+                string hh_guadian_temp = local_class.p_fieldvalue("select max(yijiahao)as guadian from t_yiwuguadian where shifou_zhanyong='未占用' and quyu='" + SqlText(quyu1) + "'", "t_yiwuguadian", "guadian");
+                if (string.IsNullOrEmpty(hh_guadian_temp)) continue;
+                int hh_guadian = int.Parse(hh_guadian_temp);
                 for (int i = 0; i < dgv_shouyilist.Rows.Count - 1; i++)
                 {
                     string quyu_temp1 = dgv_shouyilist.Rows[i].Cells["quyu"].Value.ToString();
@@ -306,16 +308,19 @@ namespace 洗衣收银软件普及版.衣物管理
                         current_guadian = Getdgv_guadian(quyu);
                         quyu = quyu_cbb.Items[quyu_2].ToString();
                         dgv_shouyilist.CurrentRow.Cells["quyu"].Value = quyu;
+                        yijiahao_cbb.Items.Clear();
                         Load_yijiahao(quyu);
                     }
                     else
                     {
                         dgv_shouyilist.CurrentRow.Cells["quyu"].Value = quyu;
-                        // If the computed hanger is marked occupied in the table, the next number
-                        // is taken instead.
+                        // If the computed hanger is marked occupied in the table, the following
+                        // numbers are tried until one is not marked occupied.
                         if (local_class.p_dataIsNull("select yijiahao from t_yiwuguadian where  shifou_zhanyong='占用' and quyu='" + SqlText(quyu) + "' and yijiahao=" + current_guadian + "") != 0)
                         {
-                            dgv_shouyilist.CurrentRow.Cells["yijiahao"].Value = current_guadian + 1;
+                            do { current_guadian++; }
+                            while (local_class.p_dataIsNull("select yijiahao from t_yiwuguadian where  shifou_zhanyong='占用' and quyu='" + SqlText(quyu) + "' and yijiahao=" + current_guadian + "") != 0);
+                            dgv_shouyilist.CurrentRow.Cells["yijiahao"].Value = current_guadian;
                         }
                         else
                         {
@@ -390,7 +395,10 @@ namespace 洗衣收银软件普及版.衣物管理
                 if (shishou_jine == 0 && ckb_houfu.Checked)
                 {
                     xianjin_jiezhang("现金未付款");
-
+                    if (Message_InsertData == "error")
+                    {
+                        return;
+                    }
                 }
                 #endregion
 
