@@ -264,7 +264,7 @@ namespace 洗衣收银软件普及版.衣物管理
             int k = 0;
             for (int i = 0; i < temp_ds.Tables[0].Rows.Count; i++)
             {
-                if (i % (columns + 1) < columns)
+                if (k < columns)
                 {
 
                     string str_value = temp_ds.Tables[0].Rows[i][0].ToString();
@@ -275,6 +275,8 @@ namespace 洗衣收银软件普及版.衣物管理
                 {
                     rows++;
                     k = 0;
+                    dt.Rows[rows][k] = temp_ds.Tables[0].Rows[i][0].ToString();
+                    k++;
                 }
             }
             return dt;
@@ -529,7 +531,7 @@ namespace 洗衣收银软件普及版.衣物管理
             piaodan_chushizhi = local_class.p_fieldvalue("select piaodan_chushizhi from t_piaodanhao", "t_piaodanhao", "piaodan_chushizhi");
 
             if (piaodan_chushizhi == "")
-                Piaodanhao = "1";
+                piaodan_chushizhi = "1";
             String temp1 = "";
             temp1 = piaodan_chushizhi;
 
@@ -641,8 +643,8 @@ namespace 洗衣收银软件普及版.衣物管理
             {
                 if (dgv_shouyilist[e.ColumnIndex, e.RowIndex].Value == null) return;
                 string jianshu = dgv_shouyilist[e.ColumnIndex, e.RowIndex].Value.ToString();
-                double result = 0;
-                if (!double.TryParse(jianshu, out result))
+                int result = 0;
+                if (!int.TryParse(jianshu, out result))
                 {
                     dgv_shouyilist[e.ColumnIndex, e.RowIndex].Value = 1; jianshu = "1";
                 }
