@@ -86,7 +86,7 @@ namespace 洗衣收银软件普及版.衣物管理
             string piaodanhao = local_class.p_fieldvalue("select piaodan_biaoji from t_piaodanhao", "t_piaodanhao", "piaodan_biaoji");
             piaodan_chushizhi = local_class.p_fieldvalue("select piaodan_chushizhi from t_piaodanhao", "t_piaodanhao", "piaodan_chushizhi");
             if (piaodan_chushizhi == "")
-                Piaodanhao = "1";
+                piaodan_chushizhi = "1";
             string ppp = "";
             ppp = piaodan_chushizhi;
             // Left-pads the starting number to six digits, e.g. "42" becomes "000042". If it is
@@ -235,11 +235,11 @@ namespace 洗衣收银软件普及版.衣物管理
                 if (dgv_shouyilist[e.ColumnIndex, e.RowIndex].Value == null)
                     return;
                 string strjishu = dgv_shouyilist[e.ColumnIndex, e.RowIndex].Value.ToString();
-                double dblJishu = 0;
-                if (!double.TryParse(strjishu, out dblJishu))
+                int intJishu = 0;
+                if (!int.TryParse(strjishu, out intJishu))
                 {
-                    // A non-numeric 件数 becomes 1, so the int.Parse in the totals loop gets a
-                    // number.
+                    // A 件数 that is not a whole number becomes 1, so the int.Parse in the totals
+                    // loop gets a number.
                     dgv_shouyilist[e.ColumnIndex, e.RowIndex].Value = 1;
                     strjishu = "1";
                 }
@@ -700,7 +700,9 @@ namespace 洗衣收银软件普及版.衣物管理
                 int nowguadian = 0;
                 // The highest free hook in each area is compared with the highest hook the list
                 // already uses there.
-                int yiqian_k = int.Parse(local_class.p_fieldvalue("select max(yijiahao)as guadian from t_yiwuguadian where shifou_zhanyong='未占用' and quyu='" + EscapeSql(quyu2) + "'", "t_yiwuguadian", "guadian"));
+                string yiqian_k_str = local_class.p_fieldvalue("select max(yijiahao)as guadian from t_yiwuguadian where shifou_zhanyong='未占用' and quyu='" + EscapeSql(quyu2) + "'", "t_yiwuguadian", "guadian");
+                if (string.IsNullOrEmpty(yiqian_k_str)) continue;//没有可用挂点
+                int yiqian_k = int.Parse(yiqian_k_str);
                 for (int i = 0; i < dgv_shouyilist.Rows.Count - 1; i++)
                 {
                     string quyu = dgv_shouyilist.Rows[i].Cells["quyu"].Value.ToString();

@@ -630,10 +630,9 @@ namespace 洗衣收银软件普及版.衣物管理
             string piaodan_biaoji = this.local_class.p_fieldvalue("select piaodan_biaoji from t_piaodanhao", "t_piaodanhao", "piaodan_biaoji");
             //判断初始值
             piaodan_chushizhi = this.local_class.p_fieldvalue("select piaodan_chushizhi from t_piaodanhao", "t_piaodanhao", "piaodan_chushizhi");
-            // An empty starting value sets Piaodanhao rather than the value returned, so the
-            // number gets no digits. For example, a mark "A" with no starting value gives
-            // "A000000".
-            if (piaodan_chushizhi == "") Piaodanhao = "1";
+            // An empty starting value counts as 1, so a mark "A" with no starting value gives
+            // "A000001".
+            if (piaodan_chushizhi == "") piaodan_chushizhi = "1";
             //计算临时初始值
             string temp_chushizhi = "";
             temp_chushizhi = piaodan_chushizhi;
@@ -755,8 +754,8 @@ namespace 洗衣收银软件普及版.衣物管理
             {
                 if (dgv_shouyilist[e.ColumnIndex, e.RowIndex].Value == null) return;
                 string ywsl = dgv_shouyilist[e.ColumnIndex, e.RowIndex].Value.ToString();
-                double d;
-                if (!double.TryParse(ywsl, out d))
+                int d;
+                if (!int.TryParse(ywsl, out d))
                 {
                     dgv_shouyilist[e.ColumnIndex, e.RowIndex].Value = 1;
                     ywsl = "1";
