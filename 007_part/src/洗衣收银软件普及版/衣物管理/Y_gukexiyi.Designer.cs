@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 namespace 洗衣收银软件普及版.衣物管理
 {
-  // The intake form's layout, taken from the older whole copy Y_gukexiyi3 (Y_gukexiyi3.4.cs) with
+  // The intake form's layout, taken from the older whole copy Y_gukexiyi3 (Y_gukexiyi3.Designer.cs) with
   // the controls the newer code declares and uses added, wired to the handlers this class holds.
   public partial class Y_gukexiyi : Form
   {

@@ -7,8 +7,9 @@ using System.Windows.Forms;
 namespace 洗衣收银软件普及版.衣物管理
 {
     // Copies of the methods that 007's pieces call and that only the handheld edition's copy of
-    // this form holds (008_WFAxiyipujibanshouchiji/src/洗衣收银软件普及版/衣物管理/Y_gukexiyi.4.cs and .5.cs). The
-    // highlight reads this form's grid columns (DatagridRow), which stand one further right than 008's.
+    // this form holds (008_WFAxiyipujibanshouchiji/src/洗衣收银软件普及版/衣物管理/,
+    // Y_gukexiyi.ButtonsAndRfCheckout.cs and Y_gukexiyi.KeyboardAndScroll.cs). The highlight
+    // reads this form's grid columns (DatagridRow), which stand one further right than 008's.
     public partial class Y_gukexiyi : Form
     {
         private void ShuXing_Load()

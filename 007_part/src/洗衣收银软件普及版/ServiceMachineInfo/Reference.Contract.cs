@@ -1,5 +1,5 @@
 // Written for the build: the service reference's generated contract interface is missing
-// (ServiceMachineInfoClient in Reference.2.cs implements it); its operations are the client's.
+// (ServiceMachineInfoClient in Reference.Client.cs implements it); its operations are the client's.
 namespace 洗衣收银软件普及版.ServiceMachineInfo {
     
     
