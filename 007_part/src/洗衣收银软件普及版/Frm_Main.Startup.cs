@@ -342,8 +342,8 @@ namespace 洗衣收银软件普及版
             ArrayList Q_Array = new ArrayList();
 
             洗衣收银软件普及版.Modal.t_vipbill caozuodan = new 洗衣收银软件普及版.Modal.t_vipbill();
-            caozuodan.CaozuoHou = (double)caozno;
-            caozuodan.CaozuoPre = (double)caozuoiqian;
+            caozuodan.CaozuoHou = caozno;
+            caozuodan.CaozuoPre = caozuoiqian;
             caozuodan.CaozuoMoney = (double)t_Huiyuan_f.JinEr;
             caozuodan.Caozuotime = System.DateTime.Now;
             caozuodan.Danhao = t_Huiyuan_.huiyuan_kahao;

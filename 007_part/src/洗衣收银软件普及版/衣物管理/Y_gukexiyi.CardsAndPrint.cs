@@ -107,7 +107,7 @@ namespace 洗衣收银软件普及版.衣物管理
             huiyuan_id = local_class.p_fieldvalue("select huiyuan_id from t_huiyuan_faka where huiyuan_kahao='" + SqlValue(Kahao) + "'", "t_huiyuan_faka", "huiyuan_id");
 
             Maticsoft.Model.t_huiyuan_faka model = fakabll.GetModel(Kahao);
-            double xiugaiqian = (double)(double)model.ka_yue.Value;
+            double xiugaiqian = (double)model.ka_yue.Value;
             double xiugaihou = pre;
 
             string updateStr = "update t_huiyuan_faka  set  xiaofei_jine =" + used_money + ",xiaofei_cishu=xiaofei_cishu+1,ka_yue=" + left_money + ", zuihou_xiaofeishijian='" + konwtime + "'  where huiyuan_kahao='" + SqlValue(Kahao) + "'";
