@@ -847,33 +847,33 @@ namespace 洗衣收银软件普及版.手持机
                 kahao = "";
                 shoujihao = "";
                 string[] cunfang = shouyi[i].Split('#', '>');
-                string tiaomaid = cunfang[1].Trim();
-                string kaid = cunfang[2].Trim();
-                shoujihao = ToSqlText(tiaomaid);
+                string kaid = cunfang[1].Trim();
+                string shoujiid = cunfang[2].Trim();
+                kahao = ToSqlText(kaid);
                 try
                 {
-                    kahao = ToSqlText(kaid);
+                    shoujihao = ToSqlText(shoujiid);
                 }
                 catch
                 {
-                    kahao = "";
+                    shoujihao = "";
                 }
                 string huiyuanid = "";
                 string huiyuankahao = "0";
                 string huiyuanxingming = "";
                 string huiyuanjifen = "0";
-                if (shoujihao.Trim() != "")
+                if (kahao.Trim() != "")
                 {
-                    if (dal.p_dataIsNull("select * from t_huiyuan_faka where huiyuan_kahao='" + shoujihao + "'") != 0)
+                    if (dal.p_dataIsNull("select * from t_huiyuan_faka where huiyuan_kahao='" + kahao + "'") != 0)
                     {
-                        huiyuanid = dal.p_fieldvalue("select huiyuan_id from t_huiyuan_faka where huiyuan_kahao='" + shoujihao + "'", "t_huiyuan_faka", "huiyuan_id").ToString();
+                        huiyuanid = dal.p_fieldvalue("select huiyuan_id from t_huiyuan_faka where huiyuan_kahao='" + kahao + "'", "t_huiyuan_faka", "huiyuan_id").ToString();
                     }
                     else
                     {
                         string huiyuan_id_ = dal.p_fieldvalue("select max(id)as huiyuan_id from t_huiyuan_faka ", "t_huiyuan_faka", "huiyuan_id");
                         if (huiyuan_id_ == "") huiyuan_id_ = "0";
                         huiyuanid = (double.Parse(huiyuan_id_) + 1).ToString();
-                        string sql = "insert into t_huiyuan_faka(huiyuan_id,huiyuan_kahao,huiyuan_shouji) values('" + huiyuanid + "','" + shoujihao + "','" + kahao + "')";
+                        string sql = "insert into t_huiyuan_faka(huiyuan_id,huiyuan_kahao,huiyuan_shouji) values('" + huiyuanid + "','" + kahao + "','" + shoujihao + "')";
                         dal.p_exen(sql);
                     }
                 }
@@ -882,8 +882,8 @@ namespace 洗衣收银软件普及版.手持机
                     string huiyuan_id_ = dal.p_fieldvalue("select max(id)as huiyuan_id from t_huiyuan_faka ", "t_huiyuan_faka", "huiyuan_id");
                     if (huiyuan_id_ == "") huiyuan_id_ = "0";
                     huiyuanid = (double.Parse(huiyuan_id_) + 1).ToString();
-                    string sql = "insert into t_huiyuan_faka(huiyuan_id,huiyuan_shouji) values('" + huiyuanid + "','" + kahao + "')";
-                    if (dal.p_dataIsNull("select * from t_huiyuan_faka where huiyuan_shouji='" + kahao + "'") == 0)
+                    string sql = "insert into t_huiyuan_faka(huiyuan_id,huiyuan_shouji) values('" + huiyuanid + "','" + shoujihao + "')";
+                    if (dal.p_dataIsNull("select * from t_huiyuan_faka where huiyuan_shouji='" + shoujihao + "'") == 0)
                     {
                         dal.p_exen(sql);
                     }
