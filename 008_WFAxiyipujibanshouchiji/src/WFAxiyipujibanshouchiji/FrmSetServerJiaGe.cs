@@ -43,7 +43,6 @@ namespace WFAxiyipujibanshouchiji
             }
             b.BackColor = Color.FromArgb(0xff, 0x80, 0);
             this.serverType = b.Text;
-            string serverType = this.serverType;
             if (serverType != null)
             {
                 if (!(serverType == "干洗"))
@@ -85,7 +84,6 @@ namespace WFAxiyipujibanshouchiji
         {
             if (this.dataGridView1.SelectedRows.Count > 0)
             {
-                string serverType = this.serverType;
                 if (serverType != null)
                 {
                     if (!(serverType == "干洗"))
