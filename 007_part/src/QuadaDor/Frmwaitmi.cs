@@ -196,10 +196,10 @@ namespace QuadaDor
             int ChongZhiXianJinInt = 0;
             int ChongZhiYinLianInt = 0;
             qicaimodel.bankajine = double.Parse(bankajine);
-            BanKaXianJinInt = ParseAmount(BanKaXianJin);
-            BanKaYinLianInt = ParseAmount(BanKaYinLian);
-            ChongZhiXianJinInt = ParseAmount(ChongZhiXianJin);
-            ChongZhiYinLianInt = ParseAmount(ChongZhiYinLian);
+            BanKaXianJinInt = 洗衣收银软件普及版.local_class.ParseAmount(BanKaXianJin);
+            BanKaYinLianInt = 洗衣收银软件普及版.local_class.ParseAmount(BanKaYinLian);
+            ChongZhiXianJinInt = 洗衣收银软件普及版.local_class.ParseAmount(ChongZhiXianJin);
+            ChongZhiYinLianInt = 洗衣收银软件普及版.local_class.ParseAmount(ChongZhiYinLian);
             qicaimodel.BanKaXianJin = BanKaXianJinInt;
             qicaimodel.BanKaYinLian = BanKaYinLianInt;
             qicaimodel.BillTime = dtimestart1;
@@ -228,10 +228,10 @@ namespace QuadaDor
             int QuYiYinLianInt_after = 0;
             int ShouyiYinLianInt_after = 0;
             int ShouyiYinQuanInt_after = 0;
-            QuYiQuanInt_after = ParseAmount(Quan_xjje_after);
-            QuYiYinLianInt_after = ParseAmount(qita_xjje_after);
-            ShouyiYinLianInt_after = ParseAmount(qita_xjje);
-            ShouyiYinQuanInt_after = ParseAmount(ShouyiYinQuan);
+            QuYiQuanInt_after = 洗衣收银软件普及版.local_class.ParseAmount(Quan_xjje_after);
+            QuYiYinLianInt_after = 洗衣收银软件普及版.local_class.ParseAmount(qita_xjje_after);
+            ShouyiYinLianInt_after = 洗衣收银软件普及版.local_class.ParseAmount(qita_xjje);
+            ShouyiYinQuanInt_after = 洗衣收银软件普及版.local_class.ParseAmount(ShouyiYinQuan);
 
             qicaimodel.QuYiQuan = QuYiQuanInt_after;
             qicaimodel.QuYiYinLian = QuYiYinLianInt_after;
@@ -252,14 +252,6 @@ namespace QuadaDor
             qicaimodel.yingyee = yingyee;
 
             return qicaimodel;
-        }
-
-        internal static int ParseAmount(string s)
-        {
-            double d;
-            if (!double.TryParse(s, out d))
-                return 0;
-            return (int)Math.Round(d, MidpointRounding.AwayFromZero);
         }
 
         private void Shangchuan()

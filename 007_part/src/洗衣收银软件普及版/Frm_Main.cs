@@ -462,10 +462,10 @@ namespace 洗衣收银软件普及版
             dianbillmode.bankajine = double.Parse(banka);
             // These amounts go into int fields rounded to whole yuan; a value that does not parse
             // leaves the field at 0, and no exception is thrown.
-            _banka_xianjin = QuadaDor.Frmwaitmi.ParseAmount(banka_xianjin);
-            _banka_yinlian = QuadaDor.Frmwaitmi.ParseAmount(banka_ponit);
-            _chongzhi_xianjin = QuadaDor.Frmwaitmi.ParseAmount(chongzhika_xianjin);
-            _chongzhi_yinlian = QuadaDor.Frmwaitmi.ParseAmount(chongzhika_ponit);
+            _banka_xianjin = local_class.ParseAmount(banka_xianjin);
+            _banka_yinlian = local_class.ParseAmount(banka_ponit);
+            _chongzhi_xianjin = local_class.ParseAmount(chongzhika_xianjin);
+            _chongzhi_yinlian = local_class.ParseAmount(chongzhika_ponit);
 
             dianbillmode.BanKaXianJin = _banka_xianjin;
 
@@ -523,10 +523,10 @@ namespace 洗衣收银软件普及版
             int _ShouyiYinLian = 0;
             int _ShouyiYinQuan = 0;
 
-            _QuYiQuan = QuadaDor.Frmwaitmi.ParseAmount(quyi_yinquan);
-            _QuYiYinLian = QuadaDor.Frmwaitmi.ParseAmount(quyi_yinlian);
-            _ShouyiYinLian = QuadaDor.Frmwaitmi.ParseAmount(shouyi_yingquan);
-            _ShouyiYinQuan = QuadaDor.Frmwaitmi.ParseAmount(shouyi_yinquan);
+            _QuYiQuan = local_class.ParseAmount(quyi_yinquan);
+            _QuYiYinLian = local_class.ParseAmount(quyi_yinlian);
+            _ShouyiYinLian = local_class.ParseAmount(shouyi_yingquan);
+            _ShouyiYinQuan = local_class.ParseAmount(shouyi_yinquan);
 
             dianbillmode.QuYiQuan = _QuYiQuan;
 

@@ -92,6 +92,17 @@ namespace 洗衣收银软件普及版
         }
 
         /// <summary>
+        /// A summed amount as whole yuan for the bill's int fields; text that does not parse gives 0.
+        /// </summary>
+        public static int ParseAmount(string s)
+        {
+            double d;
+            if (!double.TryParse(s, out d))
+                return 0;
+            return (int)Math.Round(d, MidpointRounding.AwayFromZero);
+        }
+
+        /// <summary>
         /// 数据库执行sql语句
         /// </summary>
         /// <param name="sql">执行语句</param>
