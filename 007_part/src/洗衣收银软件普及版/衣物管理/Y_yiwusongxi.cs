@@ -216,14 +216,13 @@ namespace 洗衣收银软件普及版.衣物管理
             // the same string. If a batch already uses the id, the id time moves on a second until
             // an unused id is found.
             DateTime idTime = dt;
-            songxi_id = idTime.Year.ToString() + idTime.Month.ToString() + idTime.Day.ToString()
-                + idTime.Hour.ToString() + idTime.Minute.ToString() + idTime.Second.ToString();
-            while (local_class.p_dataset("select songxi_id from t_shouyi_kaidan where songxi_id='" + songxi_id + "'", "t_shouyi_kaidan").Tables[0].Rows.Count > 0)
+            do
             {
-                idTime = idTime.AddSeconds(1);
                 songxi_id = idTime.Year.ToString() + idTime.Month.ToString() + idTime.Day.ToString()
                     + idTime.Hour.ToString() + idTime.Minute.ToString() + idTime.Second.ToString();
+                idTime = idTime.AddSeconds(1);
             }
+            while (local_class.p_dataset("select songxi_id from t_shouyi_kaidan where songxi_id='" + songxi_id + "'", "t_shouyi_kaidan").Tables[0].Rows.Count > 0);
 
             // Distinct ticket numbers from the checked rows; each ticket gets one notice.
             List<String> pds = new List<string>();
