@@ -131,13 +131,14 @@ namespace Tests
         }
 
         [Theory]
-        [InlineData(false, "", "FastReportPrint.txt", "现金付款", 30)]
-        [InlineData(true, "", "FastReportPrint.txt", "现金未付款", 0)]
-        [InlineData(false, "针打", "CrystalPrint.txt", "现金付款", 30)]
-        public void WalkInCustomerPaysCashOrLater(bool later, string printSetting, string printFile, string payment, decimal paid)
+        [InlineData(false, "", "FastReportPrint.txt", "现金付款", 30, "Levi's")]
+        [InlineData(true, "", "FastReportPrint.txt", "现金未付款", 0, "雅戈尔")]
+        [InlineData(false, "针打", "CrystalPrint.txt", "现金付款", 30, "雅戈尔")]
+        public void WalkInCustomerPaysCashOrLater(bool later, string printSetting, string printFile, string payment, decimal paid, string brand)
         {
             Comment.DayinSet = printSetting;
             Intake("西装", "衬衫");
+            Get<DataGridView>("dgv_shouyilist").Rows[0].Cells[7].Value = brand;     // the first garment's brand, typed
             Assert.Equal("30", Get<Label>("lab_sum").Text);
             Get<ComboBox>("tb_name").Text = "张三";
             Get<ComboBox>("tb_tel").Text = "13800000000";
@@ -151,7 +152,7 @@ namespace Tests
             Shop.Pump();
 
             DataTable kaidan = Rows("select k.*, f.huiyuan_xingming from t_shouyi_kaidan k inner join t_huiyuan_faka f on f.huiyuan_id = k.huiyuan_id order by k.tiaomahao");
-            Assert.Equal(new[] { "西装|20|干洗|黑色|雅戈尔|掉扣|A-1", "衬衫|10|干洗|黑色|雅戈尔|掉扣|A-2" },
+            Assert.Equal(new[] { "西装|20|干洗|黑色|" + brand + "|掉扣|A-1", "衬衫|10|干洗|黑色|雅戈尔|掉扣|A-2" },
                 kaidan.Rows.Cast<DataRow>().Select(r => string.Join("|", r["yw_name"], r["yw_jiage"], r["yw_fuwu"], r["yw_yanse"], r["yw_pinpai"], r["yw_zhuangtai"], r["quyu"] + "-" + r["quyu_yijiahao"])));
             Assert.All(kaidan.Rows.Cast<DataRow>(), r =>
             {

@@ -195,6 +195,7 @@ namespace Tests
                 DataGridView grid = Shop.Get<DataGridView>(form, "dgv_yuangong");
                 Assert.Equal(1, grid.Rows.Count);
                 grid.CurrentCell = grid.Rows[0].Cells[2];      // a click on the clerk's name
+                typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new DataGridViewCellEventArgs(2, 0) });
                 Shop.Pump();
                 Assert.Equal("小王", Shop.Get<TextBox>(form, "tb_name").Text);
                 Shop.Get<TextBox>(form, "tb_mima").Text = "222";

@@ -699,7 +699,7 @@ namespace 洗衣收银软件普及版
                 return;
 
             }
-            i = Cls_IC4442.IC_CheckPass_4442hex(ret, "6886FE");
+            i = Cls_IC4442.IC_CheckPass_4442hex(ret, "66BBEE");
             if (i != 0)
             {
                 MessageBox.Show("校验密码错误！");

@@ -106,7 +106,7 @@ namespace 洗衣收银软件普及版
         /// 数据库执行sql语句
         /// </summary>
         /// <param name="sql">执行语句</param>
-        public void p_exen(string sql)
+        public void p_exen(string sql, params OleDbParameter[] parms)
         {
             if (con != null)
             {
@@ -114,6 +114,7 @@ namespace 洗衣收银软件普及版
 
                 tran = con.BeginTransaction();
                 cmd = new OleDbCommand(sql, con);
+                cmd.Parameters.AddRange(parms);
 
                 cmd.CommandType = CommandType.Text;
 
@@ -133,6 +134,7 @@ namespace 洗衣收银软件普及版
                 }
                 finally
                 {
+                    cmd.Parameters.Clear();
                     cmd.Dispose();
                     tran.Dispose();
                     con.Close();

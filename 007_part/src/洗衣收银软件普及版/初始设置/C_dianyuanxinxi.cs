@@ -245,6 +245,7 @@ namespace 洗衣收银软件普及版.初始设置
             ckb_kehu.Checked = true;
             ckb_diannei.Checked = false;
             ckb_shuju.Checked = false;
+            dgv_yuangong_CurrentCellChanged(sender, e);
         }
         private void rdb_shouyinyuan_CheckedChanged(object sender, EventArgs e)
         {

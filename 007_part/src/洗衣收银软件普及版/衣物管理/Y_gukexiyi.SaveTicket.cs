@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data.OleDb;
 using System.Linq;
 using System.Windows.Forms;
 using Commentlib;
@@ -111,10 +112,19 @@ namespace 洗衣收银软件普及版.衣物管理
 				{
 					text10 = "是";
 				}
+				DataGridViewCellCollection cells = dgv_shouyilist.Rows[i].Cells;
+				OleDbParameter[] yiwu = new OleDbParameter[]
+				{
+					new OleDbParameter("@yw_name", cells[4].Value.ToString()), new OleDbParameter("@yw_fuwu", cells[5].Value.ToString()),
+					new OleDbParameter("@yw_yanse", cells[6].Value.ToString()), new OleDbParameter("@yw_pinpai", cells[7].Value.ToString()),
+					new OleDbParameter("@yw_zhuangtai", cells[8].Value.ToString()), new OleDbParameter("@yw_tezheng", cells[9].Value.ToString()),
+					new OleDbParameter("@yw_fujian", cells[10].Value.ToString()), new OleDbParameter("@quyu", cells["quyu"].Value.ToString()),
+					new OleDbParameter("@yw_dalei", cells["colyw_dalei"].Value.ToString())
+				};
 				Maticsoft.Model.t_huiyuan_faka model = fakabll.GetModel2(huiyuan_id);
 				if (text == "0")
 				{
-					local_class.p_exen("insert into t_shouyi_kaidan(huiyuan_id, yw_name, yw_fuwu, yw_yanse, yw_pinpai, yw_zhuangtai, yw_tezheng, yw_fujian, yw_jiage, shifou_songxi, heji_jine,  xiaofei_jine, quyu, quyu_yijiahao, piaodanhao, tiaomahao, shouyi_shijian, quyi_shijian,shanggua_shijian,fukuan_fangshi,yiwujianshu,shouyinyuan,yw_dalei,dianming,luming,liudan,MianX)values(" + huiyuan_id + ",'" + dgv_shouyilist.Rows[i].Cells[4].Value.ToString() + "','" + dgv_shouyilist.Rows[i].Cells[5].Value.ToString() + "','" + dgv_shouyilist.Rows[i].Cells[6].Value.ToString() + "','" + dgv_shouyilist.Rows[i].Cells[7].Value.ToString() + "','" + dgv_shouyilist.Rows[i].Cells[8].Value.ToString() + "','" + dgv_shouyilist.Rows[i].Cells[9].Value.ToString() + "','" + dgv_shouyilist.Rows[i].Cells[10].Value.ToString() + "'," + dgv_shouyilist.Rows[i].Cells["gtb_jiage"].Value.ToString() + ",'" + text + "'," + lab_sum.Text.Trim() + "," + shishou_jine + ",'" + dgv_shouyilist.Rows[i].Cells["quyu"].Value.ToString() + "'," + dgv_shouyilist.Rows[i].Cells["yijiahao"].Value.ToString() + ",'" + Piaodanhao + "','" + num2 + "','" + DateTime.Now.ToString() + "','" + text7 + "','" + text2 + "','" + fukuan_type + "'," + dgv_shouyilist.Rows[i].Cells["yiwujianshu"].Value.ToString() + ",'" + Frm_Main.yuangong_name + "','" + dgv_shouyilist.Rows[i].Cells["colyw_dalei"].Value.ToString() + "','" + Frm_Main.dianming + "','" + Frm_Main.luming + "','" + num6 + "','" + num7 + "')");
+					local_class.p_exen("insert into t_shouyi_kaidan(huiyuan_id, yw_name, yw_fuwu, yw_yanse, yw_pinpai, yw_zhuangtai, yw_tezheng, yw_fujian, yw_jiage, shifou_songxi, heji_jine,  xiaofei_jine, quyu, quyu_yijiahao, piaodanhao, tiaomahao, shouyi_shijian, quyi_shijian,shanggua_shijian,fukuan_fangshi,yiwujianshu,shouyinyuan,yw_dalei,dianming,luming,liudan,MianX)values(" + huiyuan_id + ",?,?,?,?,?,?,?," + dgv_shouyilist.Rows[i].Cells["gtb_jiage"].Value.ToString() + ",'" + text + "'," + lab_sum.Text.Trim() + "," + shishou_jine + ",?," + dgv_shouyilist.Rows[i].Cells["yijiahao"].Value.ToString() + ",'" + Piaodanhao + "','" + num2 + "','" + DateTime.Now.ToString() + "','" + text7 + "','" + text2 + "','" + fukuan_type + "'," + dgv_shouyilist.Rows[i].Cells["yiwujianshu"].Value.ToString() + ",'" + Frm_Main.yuangong_name + "',?,'" + Frm_Main.dianming + "','" + Frm_Main.luming + "','" + num6 + "','" + num7 + "')", yiwu);
 					if (fukuan_type == "现金付款")
 					{
 						if (Comment.Iswlb)
@@ -122,13 +132,13 @@ namespace 洗衣收银软件普及版.衣物管理
 							List<GukeYiwu> list = new List<GukeYiwu>();
 							GukeYiwu gukeYiwu = new GukeYiwu();
 							gukeYiwu.huiyuan_id = int.Parse(huiyuan_id);
-							gukeYiwu.yw_name = dgv_shouyilist.Rows[i].Cells[3].Value.ToString();
-							gukeYiwu.yw_fuwu = dgv_shouyilist.Rows[i].Cells[4].Value.ToString();
-							gukeYiwu.yw_yanse = dgv_shouyilist.Rows[i].Cells[5].Value.ToString();
-							gukeYiwu.yw_pinpai = dgv_shouyilist.Rows[i].Cells[6].Value.ToString();
-							gukeYiwu.yw_zhuangtai = dgv_shouyilist.Rows[i].Cells[7].Value.ToString();
-							gukeYiwu.yw_tezheng = dgv_shouyilist.Rows[i].Cells[8].Value.ToString();
-							gukeYiwu.yw_fujian = dgv_shouyilist.Rows[i].Cells[9].Value.ToString();
+							gukeYiwu.yw_name = dgv_shouyilist.Rows[i].Cells[4].Value.ToString();
+							gukeYiwu.yw_fuwu = dgv_shouyilist.Rows[i].Cells[5].Value.ToString();
+							gukeYiwu.yw_yanse = dgv_shouyilist.Rows[i].Cells[6].Value.ToString();
+							gukeYiwu.yw_pinpai = dgv_shouyilist.Rows[i].Cells[7].Value.ToString();
+							gukeYiwu.yw_zhuangtai = dgv_shouyilist.Rows[i].Cells[8].Value.ToString();
+							gukeYiwu.yw_tezheng = dgv_shouyilist.Rows[i].Cells[9].Value.ToString();
+							gukeYiwu.yw_fujian = dgv_shouyilist.Rows[i].Cells[10].Value.ToString();
 							gukeYiwu.yw_jiage = dgv_shouyilist.Rows[i].Cells["gtb_jiage"].Value.ToString();
 							gukeYiwu.shifou_songxi = text;
 							gukeYiwu.heji_jine = decimal.Parse(lab_sum.Text.Trim());
@@ -161,7 +171,7 @@ namespace 洗衣收银软件普及版.衣物管理
 							list.Add(gukeYiwu);
 							wlbhelper.InsertShouyi(list);
 						}
-						local_class.p_exen("insert into t_quzou_yiwu(huiyuan_id, yw_name, yw_fuwu, yw_yanse, yw_pinpai, yw_zhuangtai, yw_tezheng, yw_fujian, yw_jiage, shifou_songxi, heji_jine,  xiaofei_jine, quyu, quyu_yijiahao, piaodanhao, tiaomahao, shouyi_shijian, quyi_shijian,shanggua_shijian,fukuan_fangshi,yiwujianshu,shouyinyuan,yw_dalei,dianming,luming,huiyuan_kahao,XianJinMoney,YinLianMoney,QuanMoney,ShiFouDingJia,ShiFouDianneiDaZhe,MianX)values(" + huiyuan_id + ",'" + dgv_shouyilist.Rows[i].Cells[4].Value.ToString() + "','" + dgv_shouyilist.Rows[i].Cells[5].Value.ToString() + "','" + dgv_shouyilist.Rows[i].Cells[6].Value.ToString() + "','" + dgv_shouyilist.Rows[i].Cells[7].Value.ToString() + "','" + dgv_shouyilist.Rows[i].Cells[8].Value.ToString() + "','" + dgv_shouyilist.Rows[i].Cells[9].Value.ToString() + "','" + dgv_shouyilist.Rows[i].Cells[10].Value.ToString() + "'," + dgv_shouyilist.Rows[i].Cells["gtb_jiage"].Value.ToString() + ",'" + text + "'," + lab_sum.Text.Trim() + "," + shishou_jine + ",'" + dgv_shouyilist.Rows[i].Cells["quyu"].Value.ToString() + "'," + dgv_shouyilist.Rows[i].Cells["yijiahao"].Value.ToString() + ",'" + Piaodanhao + "','" + num2 + "','" + DateTime.Now.ToString() + "','" + text7 + "','" + text2 + "','" + fukuan_type + "'," + dgv_shouyilist.Rows[i].Cells["yiwujianshu"].Value.ToString() + ",'" + Frm_Main.yuangong_name + "','" + dgv_shouyilist.Rows[i].Cells["colyw_dalei"].Value.ToString() + "','" + Frm_Main.dianming + "','" + Frm_Main.luming + "','" + Kahao + "','" + num3 + "','" + num4 + "','" + num5 + "','" + text10 + "','" + text8 + "','" + num7 + "')");
+						local_class.p_exen("insert into t_quzou_yiwu(huiyuan_id, yw_name, yw_fuwu, yw_yanse, yw_pinpai, yw_zhuangtai, yw_tezheng, yw_fujian, yw_jiage, shifou_songxi, heji_jine,  xiaofei_jine, quyu, quyu_yijiahao, piaodanhao, tiaomahao, shouyi_shijian, quyi_shijian,shanggua_shijian,fukuan_fangshi,yiwujianshu,shouyinyuan,yw_dalei,dianming,luming,huiyuan_kahao,XianJinMoney,YinLianMoney,QuanMoney,ShiFouDingJia,ShiFouDianneiDaZhe,MianX)values(" + huiyuan_id + ",?,?,?,?,?,?,?," + dgv_shouyilist.Rows[i].Cells["gtb_jiage"].Value.ToString() + ",'" + text + "'," + lab_sum.Text.Trim() + "," + shishou_jine + ",?," + dgv_shouyilist.Rows[i].Cells["yijiahao"].Value.ToString() + ",'" + Piaodanhao + "','" + num2 + "','" + DateTime.Now.ToString() + "','" + text7 + "','" + text2 + "','" + fukuan_type + "'," + dgv_shouyilist.Rows[i].Cells["yiwujianshu"].Value.ToString() + ",'" + Frm_Main.yuangong_name + "',?,'" + Frm_Main.dianming + "','" + Frm_Main.luming + "','" + Kahao + "','" + num3 + "','" + num4 + "','" + num5 + "','" + text10 + "','" + text8 + "','" + num7 + "')", yiwu);
 					}
 					else
 					{
@@ -170,13 +180,13 @@ namespace 洗衣收银软件普及版.衣物管理
 							List<GukeYiwu> list2 = new List<GukeYiwu>();
 							GukeYiwu gukeYiwu2 = new GukeYiwu();
 							gukeYiwu2.huiyuan_id = int.Parse(huiyuan_id);
-							gukeYiwu2.yw_name = dgv_shouyilist.Rows[i].Cells[3].Value.ToString();
-							gukeYiwu2.yw_fuwu = dgv_shouyilist.Rows[i].Cells[4].Value.ToString();
-							gukeYiwu2.yw_yanse = dgv_shouyilist.Rows[i].Cells[5].Value.ToString();
-							gukeYiwu2.yw_pinpai = dgv_shouyilist.Rows[i].Cells[6].Value.ToString();
-							gukeYiwu2.yw_zhuangtai = dgv_shouyilist.Rows[i].Cells[7].Value.ToString();
-							gukeYiwu2.yw_tezheng = dgv_shouyilist.Rows[i].Cells[8].Value.ToString();
-							gukeYiwu2.yw_fujian = dgv_shouyilist.Rows[i].Cells[9].Value.ToString();
+							gukeYiwu2.yw_name = dgv_shouyilist.Rows[i].Cells[4].Value.ToString();
+							gukeYiwu2.yw_fuwu = dgv_shouyilist.Rows[i].Cells[5].Value.ToString();
+							gukeYiwu2.yw_yanse = dgv_shouyilist.Rows[i].Cells[6].Value.ToString();
+							gukeYiwu2.yw_pinpai = dgv_shouyilist.Rows[i].Cells[7].Value.ToString();
+							gukeYiwu2.yw_zhuangtai = dgv_shouyilist.Rows[i].Cells[8].Value.ToString();
+							gukeYiwu2.yw_tezheng = dgv_shouyilist.Rows[i].Cells[9].Value.ToString();
+							gukeYiwu2.yw_fujian = dgv_shouyilist.Rows[i].Cells[10].Value.ToString();
 							gukeYiwu2.yw_jiage = dgv_shouyilist.Rows[i].Cells["gtb_jiage"].Value.ToString();
 							gukeYiwu2.shifou_songxi = text;
 							gukeYiwu2.heji_jine = decimal.Parse(lab_sum.Text.Trim());
@@ -206,12 +216,12 @@ namespace 洗衣收银软件普及版.衣物管理
 							list2.Add(gukeYiwu2);
 							wlbhelper.InsertShouyi(list2);
 						}
-						local_class.p_exen("insert into t_quzou_yiwu(huiyuan_id, yw_name, yw_fuwu, yw_yanse, yw_pinpai, yw_zhuangtai, yw_tezheng, yw_fujian, yw_jiage, shifou_songxi, heji_jine,  xiaofei_jine, quyu, quyu_yijiahao, piaodanhao, tiaomahao, shouyi_shijian, quyi_shijian,shanggua_shijian,fukuan_fangshi,yiwujianshu,shouyinyuan,yw_dalei,dianming,luming,huiyuan_kahao,ShiFouDingJia,ShiFouDianneiDaZhe,MianX)values(" + huiyuan_id + ",'" + dgv_shouyilist.Rows[i].Cells[4].Value.ToString() + "','" + dgv_shouyilist.Rows[i].Cells[5].Value.ToString() + "','" + dgv_shouyilist.Rows[i].Cells[6].Value.ToString() + "','" + dgv_shouyilist.Rows[i].Cells[7].Value.ToString() + "','" + dgv_shouyilist.Rows[i].Cells[8].Value.ToString() + "','" + dgv_shouyilist.Rows[i].Cells[9].Value.ToString() + "','" + dgv_shouyilist.Rows[i].Cells[10].Value.ToString() + "'," + dgv_shouyilist.Rows[i].Cells["gtb_jiage"].Value.ToString() + ",'" + text + "'," + lab_sum.Text.Trim() + "," + shishou_jine + ",'" + dgv_shouyilist.Rows[i].Cells["quyu"].Value.ToString() + "'," + dgv_shouyilist.Rows[i].Cells["yijiahao"].Value.ToString() + ",'" + Piaodanhao + "','" + num2 + "','" + DateTime.Now.ToString() + "','" + text7 + "','" + text2 + "','" + fukuan_type + "'," + dgv_shouyilist.Rows[i].Cells["yiwujianshu"].Value.ToString() + ",'" + Frm_Main.yuangong_name + "','" + dgv_shouyilist.Rows[i].Cells["colyw_dalei"].Value.ToString() + "','" + Frm_Main.dianming + "','" + Frm_Main.luming + "','" + Kahao + "','" + text10 + "','" + text8 + "','" + num7 + "')");
+						local_class.p_exen("insert into t_quzou_yiwu(huiyuan_id, yw_name, yw_fuwu, yw_yanse, yw_pinpai, yw_zhuangtai, yw_tezheng, yw_fujian, yw_jiage, shifou_songxi, heji_jine,  xiaofei_jine, quyu, quyu_yijiahao, piaodanhao, tiaomahao, shouyi_shijian, quyi_shijian,shanggua_shijian,fukuan_fangshi,yiwujianshu,shouyinyuan,yw_dalei,dianming,luming,huiyuan_kahao,ShiFouDingJia,ShiFouDianneiDaZhe,MianX)values(" + huiyuan_id + ",?,?,?,?,?,?,?," + dgv_shouyilist.Rows[i].Cells["gtb_jiage"].Value.ToString() + ",'" + text + "'," + lab_sum.Text.Trim() + "," + shishou_jine + ",?," + dgv_shouyilist.Rows[i].Cells["yijiahao"].Value.ToString() + ",'" + Piaodanhao + "','" + num2 + "','" + DateTime.Now.ToString() + "','" + text7 + "','" + text2 + "','" + fukuan_type + "'," + dgv_shouyilist.Rows[i].Cells["yiwujianshu"].Value.ToString() + ",'" + Frm_Main.yuangong_name + "',?,'" + Frm_Main.dianming + "','" + Frm_Main.luming + "','" + Kahao + "','" + text10 + "','" + text8 + "','" + num7 + "')", yiwu);
 					}
 				}
 				else
 				{
-					local_class.p_exen("insert into t_shouyi_kaidan(huiyuan_id, yw_name, yw_fuwu, yw_yanse, yw_pinpai, yw_zhuangtai, yw_tezheng, yw_fujian, yw_jiage, shifou_songxi, heji_jine,  xiaofei_jine, quyu, quyu_yijiahao, piaodanhao, tiaomahao, shouyi_shijian, quyi_shijian,fukuan_fangshi,yiwujianshu,shouyinyuan,yw_dalei,dianming,luming,liudan,MianX)values( " + huiyuan_id + ",'" + dgv_shouyilist.Rows[i].Cells[4].Value.ToString() + "','" + dgv_shouyilist.Rows[i].Cells[5].Value.ToString() + "','" + dgv_shouyilist.Rows[i].Cells[6].Value.ToString() + "','" + dgv_shouyilist.Rows[i].Cells[7].Value.ToString() + "','" + dgv_shouyilist.Rows[i].Cells[8].Value.ToString() + "','" + dgv_shouyilist.Rows[i].Cells[9].Value.ToString() + "','" + dgv_shouyilist.Rows[i].Cells[10].Value.ToString() + "'," + dgv_shouyilist.Rows[i].Cells["gtb_jiage"].Value.ToString() + ",'" + text + "'," + lab_sum.Text.Trim() + "," + shishou_jine + ",'" + dgv_shouyilist.Rows[i].Cells["quyu"].Value.ToString() + "'," + dgv_shouyilist.Rows[i].Cells["yijiahao"].Value.ToString() + ",'" + Piaodanhao + "','" + num2 + "','" + DateTime.Now.ToString() + "','" + text7 + "','" + fukuan_type + "'," + dgv_shouyilist.Rows[i].Cells["yiwujianshu"].Value.ToString() + ",'" + Frm_Main.yuangong_name + "','" + dgv_shouyilist.Rows[i].Cells["colyw_dalei"].Value.ToString() + "','" + Frm_Main.dianming + "','" + Frm_Main.luming + "','" + num6 + "','" + num7 + "')");
+					local_class.p_exen("insert into t_shouyi_kaidan(huiyuan_id, yw_name, yw_fuwu, yw_yanse, yw_pinpai, yw_zhuangtai, yw_tezheng, yw_fujian, yw_jiage, shifou_songxi, heji_jine,  xiaofei_jine, quyu, quyu_yijiahao, piaodanhao, tiaomahao, shouyi_shijian, quyi_shijian,fukuan_fangshi,yiwujianshu,shouyinyuan,yw_dalei,dianming,luming,liudan,MianX)values( " + huiyuan_id + ",?,?,?,?,?,?,?," + dgv_shouyilist.Rows[i].Cells["gtb_jiage"].Value.ToString() + ",'" + text + "'," + lab_sum.Text.Trim() + "," + shishou_jine + ",?," + dgv_shouyilist.Rows[i].Cells["yijiahao"].Value.ToString() + ",'" + Piaodanhao + "','" + num2 + "','" + DateTime.Now.ToString() + "','" + text7 + "','" + fukuan_type + "'," + dgv_shouyilist.Rows[i].Cells["yiwujianshu"].Value.ToString() + ",'" + Frm_Main.yuangong_name + "',?,'" + Frm_Main.dianming + "','" + Frm_Main.luming + "','" + num6 + "','" + num7 + "')", yiwu);
 					if (fukuan_type == "现金付款")
 					{
 						if (Comment.Iswlb)
@@ -219,13 +229,13 @@ namespace 洗衣收银软件普及版.衣物管理
 							List<GukeYiwu> list3 = new List<GukeYiwu>();
 							GukeYiwu gukeYiwu3 = new GukeYiwu();
 							gukeYiwu3.huiyuan_id = int.Parse(huiyuan_id);
-							gukeYiwu3.yw_name = dgv_shouyilist.Rows[i].Cells[3].Value.ToString();
-							gukeYiwu3.yw_fuwu = dgv_shouyilist.Rows[i].Cells[4].Value.ToString();
-							gukeYiwu3.yw_yanse = dgv_shouyilist.Rows[i].Cells[5].Value.ToString();
-							gukeYiwu3.yw_pinpai = dgv_shouyilist.Rows[i].Cells[6].Value.ToString();
-							gukeYiwu3.yw_zhuangtai = dgv_shouyilist.Rows[i].Cells[7].Value.ToString();
-							gukeYiwu3.yw_tezheng = dgv_shouyilist.Rows[i].Cells[8].Value.ToString();
-							gukeYiwu3.yw_fujian = dgv_shouyilist.Rows[i].Cells[9].Value.ToString();
+							gukeYiwu3.yw_name = dgv_shouyilist.Rows[i].Cells[4].Value.ToString();
+							gukeYiwu3.yw_fuwu = dgv_shouyilist.Rows[i].Cells[5].Value.ToString();
+							gukeYiwu3.yw_yanse = dgv_shouyilist.Rows[i].Cells[6].Value.ToString();
+							gukeYiwu3.yw_pinpai = dgv_shouyilist.Rows[i].Cells[7].Value.ToString();
+							gukeYiwu3.yw_zhuangtai = dgv_shouyilist.Rows[i].Cells[8].Value.ToString();
+							gukeYiwu3.yw_tezheng = dgv_shouyilist.Rows[i].Cells[9].Value.ToString();
+							gukeYiwu3.yw_fujian = dgv_shouyilist.Rows[i].Cells[10].Value.ToString();
 							gukeYiwu3.yw_jiage = dgv_shouyilist.Rows[i].Cells["gtb_jiage"].Value.ToString();
 							gukeYiwu3.shifou_songxi = text;
 							gukeYiwu3.heji_jine = decimal.Parse(lab_sum.Text.Trim());
@@ -258,7 +268,7 @@ namespace 洗衣收银软件普及版.衣物管理
 							list3.Add(gukeYiwu3);
 							wlbhelper.InsertShouyi(list3);
 						}
-						local_class.p_exen("insert into t_quzou_yiwu(huiyuan_id, yw_name, yw_fuwu, yw_yanse, yw_pinpai, yw_zhuangtai, yw_tezheng, yw_fujian, yw_jiage, shifou_songxi, heji_jine,  xiaofei_jine, quyu, quyu_yijiahao, piaodanhao, tiaomahao, shouyi_shijian, quyi_shijian,fukuan_fangshi,yiwujianshu,shouyinyuan,yw_dalei,dianming,luming,huiyuan_kahao,XianJinMoney,YinLianMoney,QuanMoney,ShiFouDingJia,ShiFouDianneiDaZhe,MianX)values( " + huiyuan_id + ",'" + dgv_shouyilist.Rows[i].Cells[4].Value.ToString() + "','" + dgv_shouyilist.Rows[i].Cells[5].Value.ToString() + "','" + dgv_shouyilist.Rows[i].Cells[6].Value.ToString() + "','" + dgv_shouyilist.Rows[i].Cells[7].Value.ToString() + "','" + dgv_shouyilist.Rows[i].Cells[8].Value.ToString() + "','" + dgv_shouyilist.Rows[i].Cells[9].Value.ToString() + "','" + dgv_shouyilist.Rows[i].Cells[10].Value.ToString() + "'," + dgv_shouyilist.Rows[i].Cells["gtb_jiage"].Value.ToString() + ",'" + text + "'," + lab_sum.Text.Trim() + "," + shishou_jine + ",'" + dgv_shouyilist.Rows[i].Cells["quyu"].Value.ToString() + "'," + dgv_shouyilist.Rows[i].Cells["yijiahao"].Value.ToString() + ",'" + Piaodanhao + "','" + num2 + "','" + DateTime.Now.ToString() + "','" + text7 + "','" + fukuan_type + "'," + dgv_shouyilist.Rows[i].Cells["yiwujianshu"].Value.ToString() + ",'" + Frm_Main.yuangong_name + "','" + dgv_shouyilist.Rows[i].Cells["colyw_dalei"].Value.ToString() + "','" + Frm_Main.dianming + "','" + Frm_Main.luming + "','" + Kahao + "','" + num3 + "','" + num4 + "','" + num5 + "','" + text10 + "','" + text8 + "','" + num7 + "')");
+						local_class.p_exen("insert into t_quzou_yiwu(huiyuan_id, yw_name, yw_fuwu, yw_yanse, yw_pinpai, yw_zhuangtai, yw_tezheng, yw_fujian, yw_jiage, shifou_songxi, heji_jine,  xiaofei_jine, quyu, quyu_yijiahao, piaodanhao, tiaomahao, shouyi_shijian, quyi_shijian,fukuan_fangshi,yiwujianshu,shouyinyuan,yw_dalei,dianming,luming,huiyuan_kahao,XianJinMoney,YinLianMoney,QuanMoney,ShiFouDingJia,ShiFouDianneiDaZhe,MianX)values( " + huiyuan_id + ",?,?,?,?,?,?,?," + dgv_shouyilist.Rows[i].Cells["gtb_jiage"].Value.ToString() + ",'" + text + "'," + lab_sum.Text.Trim() + "," + shishou_jine + ",?," + dgv_shouyilist.Rows[i].Cells["yijiahao"].Value.ToString() + ",'" + Piaodanhao + "','" + num2 + "','" + DateTime.Now.ToString() + "','" + text7 + "','" + fukuan_type + "'," + dgv_shouyilist.Rows[i].Cells["yiwujianshu"].Value.ToString() + ",'" + Frm_Main.yuangong_name + "',?,'" + Frm_Main.dianming + "','" + Frm_Main.luming + "','" + Kahao + "','" + num3 + "','" + num4 + "','" + num5 + "','" + text10 + "','" + text8 + "','" + num7 + "')", yiwu);
 					}
 					else
 					{
@@ -267,13 +277,13 @@ namespace 洗衣收银软件普及版.衣物管理
 							List<GukeYiwu> list4 = new List<GukeYiwu>();
 							GukeYiwu gukeYiwu4 = new GukeYiwu();
 							gukeYiwu4.huiyuan_id = int.Parse(huiyuan_id);
-							gukeYiwu4.yw_name = dgv_shouyilist.Rows[i].Cells[3].Value.ToString();
-							gukeYiwu4.yw_fuwu = dgv_shouyilist.Rows[i].Cells[4].Value.ToString();
-							gukeYiwu4.yw_yanse = dgv_shouyilist.Rows[i].Cells[5].Value.ToString();
-							gukeYiwu4.yw_pinpai = dgv_shouyilist.Rows[i].Cells[6].Value.ToString();
-							gukeYiwu4.yw_zhuangtai = dgv_shouyilist.Rows[i].Cells[7].Value.ToString();
-							gukeYiwu4.yw_tezheng = dgv_shouyilist.Rows[i].Cells[8].Value.ToString();
-							gukeYiwu4.yw_fujian = dgv_shouyilist.Rows[i].Cells[9].Value.ToString();
+							gukeYiwu4.yw_name = dgv_shouyilist.Rows[i].Cells[4].Value.ToString();
+							gukeYiwu4.yw_fuwu = dgv_shouyilist.Rows[i].Cells[5].Value.ToString();
+							gukeYiwu4.yw_yanse = dgv_shouyilist.Rows[i].Cells[6].Value.ToString();
+							gukeYiwu4.yw_pinpai = dgv_shouyilist.Rows[i].Cells[7].Value.ToString();
+							gukeYiwu4.yw_zhuangtai = dgv_shouyilist.Rows[i].Cells[8].Value.ToString();
+							gukeYiwu4.yw_tezheng = dgv_shouyilist.Rows[i].Cells[9].Value.ToString();
+							gukeYiwu4.yw_fujian = dgv_shouyilist.Rows[i].Cells[10].Value.ToString();
 							gukeYiwu4.yw_jiage = dgv_shouyilist.Rows[i].Cells["gtb_jiage"].Value.ToString();
 							gukeYiwu4.shifou_songxi = text;
 							gukeYiwu4.heji_jine = decimal.Parse(lab_sum.Text.Trim());
@@ -303,10 +313,10 @@ namespace 洗衣收银软件普及版.衣物管理
 							list4.Add(gukeYiwu4);
 							wlbhelper.InsertShouyi(list4);
 						}
-						local_class.p_exen("insert into t_quzou_yiwu(huiyuan_id, yw_name, yw_fuwu, yw_yanse, yw_pinpai, yw_zhuangtai, yw_tezheng, yw_fujian, yw_jiage, shifou_songxi, heji_jine,  xiaofei_jine, quyu, quyu_yijiahao, piaodanhao, tiaomahao, shouyi_shijian, quyi_shijian,fukuan_fangshi,yiwujianshu,shouyinyuan,yw_dalei,dianming,luming,huiyuan_kahao,ShiFouDingJia,ShiFouDianneiDaZhe,MianX)values( " + huiyuan_id + ",'" + dgv_shouyilist.Rows[i].Cells[4].Value.ToString() + "','" + dgv_shouyilist.Rows[i].Cells[5].Value.ToString() + "','" + dgv_shouyilist.Rows[i].Cells[6].Value.ToString() + "','" + dgv_shouyilist.Rows[i].Cells[7].Value.ToString() + "','" + dgv_shouyilist.Rows[i].Cells[8].Value.ToString() + "','" + dgv_shouyilist.Rows[i].Cells[9].Value.ToString() + "','" + dgv_shouyilist.Rows[i].Cells[10].Value.ToString() + "'," + dgv_shouyilist.Rows[i].Cells["gtb_jiage"].Value.ToString() + ",'" + text + "'," + lab_sum.Text.Trim() + "," + shishou_jine + ",'" + dgv_shouyilist.Rows[i].Cells["quyu"].Value.ToString() + "'," + dgv_shouyilist.Rows[i].Cells["yijiahao"].Value.ToString() + ",'" + Piaodanhao + "','" + num2 + "','" + DateTime.Now.ToString() + "','" + text7 + "','" + fukuan_type + "'," + dgv_shouyilist.Rows[i].Cells["yiwujianshu"].Value.ToString() + ",'" + Frm_Main.yuangong_name + "','" + dgv_shouyilist.Rows[i].Cells["colyw_dalei"].Value.ToString() + "','" + Frm_Main.dianming + "','" + Frm_Main.luming + "','" + Kahao + "','" + text10 + "','" + text8 + "','" + num7 + "')");
+						local_class.p_exen("insert into t_quzou_yiwu(huiyuan_id, yw_name, yw_fuwu, yw_yanse, yw_pinpai, yw_zhuangtai, yw_tezheng, yw_fujian, yw_jiage, shifou_songxi, heji_jine,  xiaofei_jine, quyu, quyu_yijiahao, piaodanhao, tiaomahao, shouyi_shijian, quyi_shijian,fukuan_fangshi,yiwujianshu,shouyinyuan,yw_dalei,dianming,luming,huiyuan_kahao,ShiFouDingJia,ShiFouDianneiDaZhe,MianX)values( " + huiyuan_id + ",?,?,?,?,?,?,?," + dgv_shouyilist.Rows[i].Cells["gtb_jiage"].Value.ToString() + ",'" + text + "'," + lab_sum.Text.Trim() + "," + shishou_jine + ",?," + dgv_shouyilist.Rows[i].Cells["yijiahao"].Value.ToString() + ",'" + Piaodanhao + "','" + num2 + "','" + DateTime.Now.ToString() + "','" + text7 + "','" + fukuan_type + "'," + dgv_shouyilist.Rows[i].Cells["yiwujianshu"].Value.ToString() + ",'" + Frm_Main.yuangong_name + "',?,'" + Frm_Main.dianming + "','" + Frm_Main.luming + "','" + Kahao + "','" + text10 + "','" + text8 + "','" + num7 + "')", yiwu);
 					}
 				}
-				local_class.p_exen("update t_yiwuguadian set shifou_zhanyong='占用' where quyu='" + dgv_shouyilist.Rows[i].Cells["quyu"].Value.ToString() + "' and yijiahao=" + dgv_shouyilist.Rows[i].Cells["yijiahao"].Value.ToString());
+				local_class.p_exen("update t_yiwuguadian set shifou_zhanyong='占用' where quyu=? and yijiahao=" + dgv_shouyilist.Rows[i].Cells["yijiahao"].Value.ToString(), new OleDbParameter("@quyu", dgv_shouyilist.Rows[i].Cells["quyu"].Value.ToString()));
 				num2++;
 			}
 			decimal num8 = shishou_jine;
